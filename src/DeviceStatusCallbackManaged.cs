@@ -1,0 +1,59 @@
+using System;
+using System.Windows.Threading;
+using System.Diagnostics.CodeAnalysis;
+
+namespace IXVEVO.Interop
+{
+    /// <summary>
+    /// Functor class that transfers the work from the callback thread to the UI thread.
+    /// </summary>
+    partial class DeviceStatusCallbackManaged : IDeviceStatusCallbackManaged
+    {
+        /// <summary>
+        /// Starts from a default-initialized native structure.
+        /// </summary>
+        public DeviceStatusCallbackManaged()
+        {
+            nativeCallbackUM = new DeviceStatusCallbackII();
+        }
+
+        /// <summary>
+        /// Copies the given status structure by value.
+        /// </summary>
+        public unsafe DeviceStatusCallbackManaged(DeviceStatusCallbackII* status)
+        {
+            nativeCallbackUM = *status;
+        }
+
+        ~DeviceStatusCallbackManaged()
+        {
+            // Finalizer path; it must not touch other managed objects.
+            Dispose( false );
+        }
+
+        public void Dispose()
+        {
+            Dispose( true );
+            // Keeps the finalizer from running after Dispose.
+            GC.SuppressFinalize( this );
+        }
+
+        void Dispose( bool disposing )
+        {
+            if( disposing )
+            {
+            }
+        }
+
+        /// <summary>
+        /// Returns the address of the copy held in this object.
+        /// </summary>
+        public unsafe DeviceStatusCallbackII* RetrieveStatusCallbackUM()
+        {
+            fixed( DeviceStatusCallbackII* nativeCallbackPtr = &nativeCallbackUM )
+            {
+                return nativeCallbackPtr;
+            }
+        }
+    }
+}

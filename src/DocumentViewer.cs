@@ -1,0 +1,77 @@
+namespace IXVEVO.Interop
+{
+    using System;
+    using System.Windows;
+    using Viewing;
+
+    /// <summary>
+    /// Managed wrapper over a native document viewer, with optional page and box viewer wrappers it
+    /// disposes.
+    /// </summary>
+    public class DocumentViewer : IDocumentViewerManaged
+    {
+        internal unsafe Viewing.IDocumentViewer* m_documentViewerUM;
+
+        internal PageViewer m_pageViewerMN;
+
+        internal BoxViewer m_boxViewerMN;
+
+        public unsafe DocumentViewer()
+        {
+            m_documentViewerUM = null;
+
+            m_pageViewerMN = null;
+        }
+
+        /// <summary>
+        /// Unregisters this viewer from the manager before disposing its child wrappers; either
+        /// child may be null.
+        /// </summary>
+        private unsafe void DisposeManaged()
+        {
+            DocumentViewerManager.DeleteDocumentViewer(this);
+
+            m_pageViewerMN?.Dispose();
+
+            m_boxViewerMN?.Dispose();
+        }
+
+        /// <summary>
+        /// Stores the native pointer as given; this wrapper does not take ownership of it and never
+        /// frees it.
+        /// </summary>
+        public virtual unsafe void AssignDocumentViewerUM(Viewing.IDocumentViewer* documentViewerUM)
+        {
+            this.m_documentViewerUM = documentViewerUM;
+        }
+
+        public virtual unsafe Viewing.IDocumentViewer* RetrieveDocumentViewerUM()
+        {
+            return this.m_documentViewerUM;
+        }
+
+        public virtual IPageViewerManaged PageViewerMN
+        {
+            get { return this.m_pageViewerMN; }
+        }
+
+        public virtual IBoxViewerManaged BoxViewerMN
+        {
+            get { return this.m_boxViewerMN; }
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.DisposeManaged();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}
