@@ -13,6 +13,11 @@ namespace IXVEVO.Interop
         /// <summary>
         /// Folding style taken from the standard set.
         /// </summary>
-        Standard
+        Standard,
+
+        /// <summary>
+        /// Letter folding style; the ticket maps it to the native F25 style.
+        /// </summary>
+        Letter
     }
 }

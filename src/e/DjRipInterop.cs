@@ -991,4 +991,229 @@ namespace IXVEVO.Interop {
         Busy = 5,
         Detected = 6
     }
+
+    public enum MarginSetting {
+        Standard
+    }
+
+    public enum MediaDestination {
+        None
+    }
+
+    public enum MediaSource {
+        Auto,
+        ManualFeed,
+        Roll,
+        Roll1,
+        Roll2,
+        Roll3,
+        Roll4,
+        Roll5,
+        Roll6
+    }
+
+    public enum PixelFormatMN {
+        ColorInvalid,
+        ColorARedGreenBlue32,
+        ColorRedGreenBlue32,
+        ColorRedGreenBlue24,
+        ColorBlueGreenRedA32,
+        ColorBlueGreenRed32,
+        ColorBlueGreenRed24,
+        ColorGA8
+    }
+
+    /// <summary>
+    /// Each flag has the bit of the native alert word that Module1.GetPrintAlerts reads for it.
+    /// </summary>
+    [System.Flags]
+    public enum PrintAlerts {
+        None = 0,
+        System = 1,
+        Busy = 2,
+        Mechanical = 4,
+        InkSystem = 8,
+        MediaSystem = 16,
+        SystemError = 32,
+        Maintenance = 64,
+        MediaDestination = 128,
+        MediaSource = 256,
+        MediaType = 512,
+        MediaSize = 1024,
+        MediaFit = 2048,
+        MediaEstimatedFit = 4096,
+        MediaEmpty = 8192,
+        MediaSourceNotAvailable = 16384,
+        MediaProtected = 32768,
+        Clipping = 65536,
+        Cutter = 131072,
+        FinisherOffline = 262144,
+        FinisherFull = 524288,
+        FinisherJam = 1048576,
+        FinisherError = 2097152,
+        FinisherNotReady = 4194304,
+        FinisherProfile = 8388608,
+        FinisherSize = 16777216,
+        FinisherType = 33554432,
+        FinisherAttendedMode = 67108864,
+        WaitingUI = 134217728,
+        PrinterPaused = 268435456,
+        FinisherToBeEmpty = 536870912,
+        FinisherOutOfTabs = 1073741824
+    }
+
+    public enum PrintQuality {
+        Fast,
+        Normal,
+        Best
+    }
+
+    public enum PrinterDeviceActivity {
+        Unknown,
+        NoActivity,
+        Processing,
+        Printing,
+        Scanning,
+        ReplacingConsumables,
+        DeviceMaintenance,
+        DeviceReshipping,
+        DeviceOptimizing,
+        Upgrading,
+        InstallingAccessory
+    }
+
+    public enum PrinterDeviceSeverity {
+        Ok,
+        Warning,
+        Error,
+        Unknown
+    }
+
+    public enum PrinterDeviceStatus {
+        Unknown,
+        Ready,
+        Sleep,
+        Unreachable,
+        Turnoff,
+        LegacyTopLevelStatus,
+        WithAlerts,
+        WithActivities,
+        WithSystemErrors,
+        NotInitialized
+    }
+
+    public enum RasterizationMode {
+        None,
+        RasterizationAutomatic,
+        RasterizationDisabled,
+        RasterizationSelective,
+        RasterizationForced
+    }
+
+    public enum RenderIntent {
+        Perceptual,
+        RelativeColorimetric,
+        Saturation,
+        AbsoluteColorimetric
+    }
+
+    public enum RenderMode {
+        None,
+        Color,
+        Grayscale,
+        TrueGrayscale,
+        BlackAndWhite
+    }
+
+    public enum RenderingResolution {
+        Res150,
+        Res200,
+        Res300,
+        Res400,
+        Res600,
+        Res1200
+    }
+
+    public enum RollSwitchPolicy {
+        MaximizeProductivity,
+        LessRemainingPaper
+    }
+
+    public enum Rotation {
+        Rot0,
+        Rot90,
+        Rot180,
+        Rot270
+    }
+
+    public enum RotationMN {
+        Rot0,
+        Rot90,
+        Rot180,
+        Rot270
+    }
+
+    public enum SettingResult {
+        Ok,
+        WrongKey,
+        WrongValue,
+        NoChange
+    }
+
+    /// <summary>
+    /// NotStarted = -1 mirrors the native status that Module1.GetSurfaceStatus shifts onto it.
+    /// </summary>
+    public enum SurfaceStatus {
+        NotStarted = -1,
+        Success,
+        Failed,
+        Canceled,
+        Ripping,
+        WaitingForDisk,
+        WaitingToPrint,
+        QueuedInEngine,
+        Saving,
+        Sending,
+        PreparingToPrint,
+        Printing,
+        Drying,
+        Finishing,
+        Folding,
+        Stacking,
+        Canceling,
+        HoldToRetrieve,
+        Paused,
+        Servicing,
+        WaitingToConnect
+    }
+
+    public enum ThumbnailError {
+        FileNotFound,
+        FileNoReadAccess,
+        FileFormatUnknown,
+        FileCorrupted,
+        FileNoTempDir,
+        OutOfMemory,
+        OutOfDisk,
+        Canceled,
+        FileNeedsPassword,
+        FileNeedsCertificate,
+        Failed
+    }
+
+    public enum VerticalAlignmentMN {
+        AlignVCenter,
+        AlignTop,
+        AlignBottom,
+        NoVAlignment
+    }
+
+    public enum WatermarkBlendMode {
+        Normal
+    }
+
+    public enum WatermarkType {
+        Text,
+        Image
+    }
 }
