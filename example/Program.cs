@@ -1,0 +1,16 @@
+using System;
+
+namespace IXVEVO.Interop.Example
+{
+    /// <summary>
+    /// What a calling printing application does with the library, in order.
+    /// </summary>
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            Console.WriteLine("IXVEVO.Interop example");
+            return 0;
+        }
+    }
+}
