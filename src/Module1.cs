@@ -69,6 +69,9 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal unsafe static void* NativeStateHandle;
 
+	[FixedAddressValueType]
+	internal static Native.NilMarker cat;
+
 	/// <summary>
 	/// This only gives back a real pointer for a value produced by EncodePointer in the same
 	/// process. Passing a raw pointer here returns an unusable value.
@@ -299,6 +302,10 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void delete(void* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void delete(void* p0, void* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -749,6 +756,162 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void kwd();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern PrinterInterface.IConsumeTypes.InkCollectionConsume.ConsumptionRecord* guu(PrinterInterface.IConsumeTypes.InkCollectionConsume.ConsumptionRecord* p0, PrinterInterface.IConsumeTypes.InkCollectionConsume.ConsumptionRecord* p1, PrinterInterface.IConsumeTypes.InkCollectionConsume.ConsumptionRecord* p2, Native.lr* p3, Native._Nonscalar_ptr_iterator_tag p4);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void gkl(PrinterInterface.IConsumeTypes.MediaCollectionConsume.ConsumptionRecord* p0, PrinterInterface.IConsumeTypes.MediaCollectionConsume.ConsumptionRecord* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void gva(PrinterInterface.IConsumeTypes.MediaCollectionConsume.ConsumptionRecord* p0, uint p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void gwn(Native.SizeTraits* p0, [MarshalAs(UnmanagedType.U1)] bool p1, ulong p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void hae(Native.FixedBlock17* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void hcx(Native.NodeAllocatorAlt* p0, Native.NodeAllocatorAlt* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void hdk(Native.acq* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void hdm(Native.FixedBlock10* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void hfb(Native.ArraySizeSource* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void hfe(Native.afq* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.Entry32* hgk(Native.afy* p0, long p1, long p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.Entry56* hgo(Native.aga* p0, long p1, long p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void hhk(Native.NodeAllocatorAlt* p0, Native.acb* p1, [MarshalAs(UnmanagedType.U1)] bool p2, uint* p3, Native.NilMarker p4);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ibp(Native.FixedBlock06* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ieo(LayoutManager_2_0.IRollSelector.Roll* p0, LayoutManager_2_0.IRollSelector.Roll* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void iet(LayoutManager_2_0.IRollSelector.Roll* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ifv(Native.NodeList* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.RollNode* igh(Native.NodeListHead* p0, long p1, long p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ijw(Native.AnfCursor* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ikh(Native.AngCursor* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ikq(Native.FixedBlock08* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ilk(Native.AncCount* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void imk(Native.AlsSize* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.AnrRecord* iof(Native.CursorHead* p0, long p1, long p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.AooBlock* ioh(Native.ListHead* p0, long p1, long p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.AosBlock* ioj(Native.MultiHead* p0, long p1, long p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.AojBlock* iom(Native.TreeHead* p0, long p1, long p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern int ComparePairEntryText(Native.PairEntry* p0, sbyte* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void TidyPairEntry(Native.PairEntry* p0, [MarshalAs(UnmanagedType.U1)] bool p1, ulong p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void DestroySysFontAttrib(IAnalysisManager.SysFontAttrib* p0, uint p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.Node32* BuyNode32(Native.NodeRebindTarget* p0, uint* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.AicPointer* BuyListNode(Native.ListNodeOwner* p0, Native.AicPointer* p1, Native.AicPointer* p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern Native.ListNodeAlt* BuyListNodeAlt(Native.ListNodeOwnerAlt* p0, Native.ListNodeAlt* p1, Native.ListNodeAlt* p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ConstructNativeString(DjString* p0, DjString* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void TidySlotVector(Native.SlotVector* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void TidySlotGroupVector(Native.SlotGroupVector* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ReleaseCursorSourceNodes(Native.AhoHandle* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ReleaseCursorPairSourceNodes(Native.CursorPairSource* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ReleaseObjectHandleBase(Native.ObjectHandleBase* p0);
 
 	/// <summary>
 	/// This takes only an address returned by MapViewOfFile. A nonzero result means success.
