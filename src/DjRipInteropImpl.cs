@@ -438,6 +438,41 @@ namespace IXVEVO.Interop
         {
             s_jobManagerInstance = Module1.GetJobManagerInstance();
         }
+
+        /// <summary>
+        /// Makes a job from the ticket and puts it at the end of the queue, where it waits for a
+        /// Start operation. Call GetInstance first.
+        /// </summary>
+        public static unsafe IPrintingJob CreateJob(IPrintingJobTicket jobTicketMN)
+        {
+            PrintingJob job = new PrintingJob();
+            job.AssignJobUM(s_jobManagerInstance->CreateJob(jobTicketMN.RetrieveJobTicketUM()));
+            return job;
+        }
+
+        /// <summary>
+        /// Runs the operation on the job; afterJobMN is the job a MoveAfter moves it behind, else
+        /// null. The operation and its result come back on the callback.
+        /// </summary>
+        public static unsafe void RunOperation(JobManagerOperation operation, IPrintingJob jobMN,
+            IPrintingJob afterJobMN, IPrintingJobManagerCallback callbackMN)
+        {
+            // The managed and native operations have the same names but not the same numbers.
+            JobManager.JobOperation operationUM = (JobManager.JobOperation)Enum.Parse(
+                typeof(JobManager.JobOperation), operation.ToString());
+            s_jobManagerInstance->RunOperation(operationUM, jobMN.RetrieveJobUM(),
+                afterJobMN == null ? null : afterJobMN.RetrieveJobUM(), callbackMN.RetrieveCallbackUM());
+        }
+
+        /// <summary>
+        /// The job manager's queue.
+        /// </summary>
+        public static unsafe IJobQueueMN GetJobQueue()
+        {
+            JobQueueMN jobQueue = new JobQueueMN();
+            jobQueue.AssignJobQueueUM(s_jobManagerInstance->GetJobQueue());
+            return jobQueue;
+        }
     } // CLASS END
 
     ///—— CLASS ——————————————————————————————————————————————————

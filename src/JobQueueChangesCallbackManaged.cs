@@ -50,6 +50,9 @@ namespace IXVEVO.Interop
             // Only this path may touch other managed objects.
             if (disposing)
             {
+                // Frees the marshal handle of the constructor that took a delegate.
+                if (m_jobQueueChangesMarshallGCHandle.IsAllocated)
+                    m_jobQueueChangesMarshallGCHandle.Free();
             }
         }
 

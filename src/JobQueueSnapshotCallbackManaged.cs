@@ -46,6 +46,9 @@ namespace IXVEVO.Interop
         {
             if( disposing )
             {
+                // Frees the marshal handle of the constructor that took a delegate.
+                if (m_jobQueueSnapshotMarshallGCHandle.IsAllocated)
+                    m_jobQueueSnapshotMarshallGCHandle.Free();
             }
         }
 

@@ -771,6 +771,14 @@ internal partial class Module1
 	{
 	}
 
+	/// <summary>
+	/// The engine's one job manager; every call returns the same pointer.
+	/// </summary>
+	internal static unsafe JobManager.IJobManager* GetJobManagerInstance ()
+	{
+		return JobManager.IJobManager.GetInstance ();
+	}
+
 	internal static IXVEVO.Interop.JobResult GetJobResult (JobManager.JobResult result)
 	{
 		// NotStarted is also what an unknown result returns after it has been logged and asserted,

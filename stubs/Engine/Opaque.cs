@@ -14,17 +14,6 @@ namespace JobManager
             private long storage;
         }
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IJobManager
-    {
-        private long storage;
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct JobManagerConfig
-        {
-            private long storage;
-        }
-    }
     public enum HoldReason
     {
         NONE,
@@ -38,26 +27,6 @@ namespace JobManager
         USER,
         MANUAL_RELEASE,
         LAST_REASON
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IJobQueue
-    {
-        private long storage;
-
-        public enum ChangeType
-        {
-            StatusChanged,
-            JobAdded,
-            JobChanged,
-            JobMoved,
-            JobDeleted
-        }
-
-        public enum Status
-        {
-            Running,
-            Paused
-        }
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     public unsafe struct IJobQueueChangesCallback
@@ -128,11 +97,6 @@ namespace JobManager
         SERVICING,
         WAITING_TO_CONNECT,
         LAST_STATE
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IJob
-    {
-        private long storage;
     }
 }
 

@@ -1,0 +1,37 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IXVEVO.Interop
+{
+    /// <summary>
+    /// The native side of the snapshot callback: its holder and the marshal the holder points to.
+    /// </summary>
+    public partial class JobQueueSnapshotCallbackManaged
+    {
+        internal JobQueueSnapshotCallbackII nativeCallbackUM;
+        internal JobQueueSnapshotCallback m_jobQueueSnapshotCallback;
+        internal GCHandle m_jobQueueSnapshotMarshallGCHandle = default(GCHandle);
+
+        /// <summary>
+        /// Fills the holder (8 bytes, then the marshal) so the queue calls the given delegate.
+        /// </summary>
+        public unsafe JobQueueSnapshotCallbackManaged(JobQueueSnapshotCallback jobQueueSnapshotCallback)
+            : this()
+        {
+            m_jobQueueSnapshotCallback = jobQueueSnapshotCallback;
+            JobQueueSnapshotMarshallCallback marshall = JobQueueSnapshotMarshall;
+            m_jobQueueSnapshotMarshallGCHandle = GCHandle.Alloc(marshall);
+            fixed (JobQueueSnapshotCallbackII* holder = &nativeCallbackUM)
+            {
+                ((IntPtr*)holder)[1] = Marshal.GetFunctionPointerForDelegate(marshall);
+            }
+        }
+
+        internal unsafe void JobQueueSnapshotMarshall(JobManager.IJobQueue.Status status, int* jobIds, int count)
+        {
+            int[] ids = new int[count];
+            Marshal.Copy((IntPtr)jobIds, ids, 0, count);
+            m_jobQueueSnapshotCallback(Module1.GetJobQueueStatus(status), ids);
+        }
+    }
+}
