@@ -39,6 +39,10 @@ namespace IXVEVO.Interop
 
         void Dispose( bool disposing )
         {
+            if( disposing )
+            {
+                FreeMarshallHandle();
+            }
         }
 
         /// <summary>

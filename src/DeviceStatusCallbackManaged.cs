@@ -42,6 +42,7 @@ namespace IXVEVO.Interop
         {
             if( disposing )
             {
+                FreeMarshallHandle();
             }
         }
 

@@ -1,0 +1,44 @@
+namespace IXVEVO.Interop
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    public partial class AlertSystemCallbackManaged
+    {
+        internal AlertSystemCallbackII nativeCallbackUM;
+
+        internal OnAlertSystemChangeCallback onAlertSystemChangeCallback;
+
+        internal GCHandle onAlertSystemMarshallGCHandle;
+
+        /// <summary>
+        /// Tells the callback each change of the printer's alerts, once the connection has it.
+        /// </summary>
+        public unsafe AlertSystemCallbackManaged(OnAlertSystemChangeCallback callback)
+        {
+            this.onAlertSystemChangeCallback = callback;
+            AlertSystemMarshallCallback marshall = this.AlertSystemMarshall;
+            this.onAlertSystemMarshallGCHandle = GCHandle.Alloc(marshall);
+            fixed (AlertSystemCallbackII* holder = &this.nativeCallbackUM)
+            {
+                *(IntPtr*)((byte*)holder + 8) = Marshal.GetFunctionPointerForDelegate(marshall);
+            }
+        }
+
+        internal void AlertSystemMarshall(int severity, ulong alerts)
+        {
+            // Info, Warning and Error keep their numbers; any other native value is Unknown.
+            AlertSeverity cSharpSeverity = severity >= (int)AlertSeverity.Info && severity <= (int)AlertSeverity.Error
+                ? (AlertSeverity)severity : AlertSeverity.Unknown;
+            this.onAlertSystemChangeCallback(cSharpSeverity, Module1.GetPrintAlerts(alerts));
+        }
+
+        private void FreeMarshallHandle()
+        {
+            if (this.onAlertSystemMarshallGCHandle.IsAllocated)
+            {
+                this.onAlertSystemMarshallGCHandle.Free();
+            }
+        }
+    }
+}
