@@ -50,7 +50,7 @@ namespace JobManager
                     result = manager.Run(operation, NativeObject.State<JobState>(job),
                         afterJob == null ? null : NativeObject.State<JobState>(afterJob))
                         ? JobOperationResult.Success : JobOperationResult.Fail;
-                Marshal.GetDelegateForFunctionPointer<OperationFn>(NativeObject.Slot(callback, 0))(operation, result);
+                ((delegate* unmanaged[Cdecl]<JobOperation, JobOperationResult, void>)NativeObject.Slot(callback, 0))(operation, result);
             }
         }
 
@@ -189,7 +189,7 @@ namespace JobManager
                 {
                     int[] ids = manager.JobIds();
                     fixed (int* first = ids)
-                        Marshal.GetDelegateForFunctionPointer<SnapshotFn>(manager.SnapshotFunction)(
+                        ((delegate* unmanaged[Cdecl]<IJobQueue.Status, int*, int, void>)manager.SnapshotFunction)(
                             manager.QueueStatus(), first, ids.Length);
                 }
             }
@@ -202,22 +202,6 @@ namespace JobManager
                 manager.Tracking = false;
         }
     }
-
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void OperationFn(JobOperation operation, JobOperationResult result);
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal unsafe delegate void SnapshotFn(IJobQueue.Status status, int* jobIds, int count);
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void ChangeFn(IJobQueue.ChangeType change, int jobId);
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void SurfaceStatusFn(uint surfaceIndex, JobTicket.SurfaceStatus status);
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void ProgressFn(JobTicket.SurfaceStatus status, ulong pauseReason, double progress,
-        double remainingTime, uint lastPagePrinted, uint lastCopyPrinted);
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal unsafe delegate void CompleteFn(JobTicket.IJobTicket* ticket, JobResult result);
-    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void StatusFn(JobStates state, HoldReason holdReason);
 
     /// <summary>The manager's queue and its worker. Everything here runs under lock (this).</summary>
     internal sealed unsafe class JobManagerState
@@ -260,7 +244,7 @@ namespace JobManager
         internal void Changed(IJobQueue.ChangeType change, int jobId)
         {
             if (Tracking && ChangesFunction != IntPtr.Zero)
-                Marshal.GetDelegateForFunctionPointer<ChangeFn>(ChangesFunction)(change, jobId);
+                ((delegate* unmanaged[Cdecl]<IJobQueue.ChangeType, int, void>)ChangesFunction)(change, jobId);
         }
 
         /// <summary>Whether the job's state allows the operation; if so, does it.</summary>
@@ -413,7 +397,7 @@ namespace JobManager
             Result = result;
             SetState(state);
             if (Callback != IntPtr.Zero)
-                Marshal.GetDelegateForFunctionPointer<CompleteFn>(NativeObject.Slot((void*)Callback, 2))(Ticket, result);
+                ((delegate* unmanaged[Cdecl]<JobTicket.IJobTicket*, JobResult, void>)NativeObject.Slot((void*)Callback, 2))(Ticket, result);
         }
 
         /// <summary>One step of the run: the next state of the current surface, or the end.</summary>
@@ -431,7 +415,7 @@ namespace JobManager
             if (Callback != IntPtr.Zero)
             {
                 int printed = phase == 3 ? surface + 1 : surface;
-                Marshal.GetDelegateForFunctionPointer<ProgressFn>(NativeObject.Slot((void*)Callback, 1))(
+                ((delegate* unmanaged[Cdecl]<JobTicket.SurfaceStatus, ulong, double, double, uint, uint, void>)NativeObject.Slot((void*)Callback, 1))(
                     s_surfaceStates[phase], 0, 100.0 * m_step / (4 * m_surfaces + 1),
                     (4 * m_surfaces + 1 - m_step) * JobManagerState.StepMilliseconds / 1000.0,
                     (uint)printed, printed == m_surfaces ? 1u : 0u);
@@ -447,7 +431,7 @@ namespace JobManager
         private void SurfaceChanged(int surface, JobTicket.SurfaceStatus status)
         {
             if (Callback != IntPtr.Zero)
-                Marshal.GetDelegateForFunctionPointer<SurfaceStatusFn>(NativeObject.Slot((void*)Callback, 0))((uint)surface, status);
+                ((delegate* unmanaged[Cdecl]<uint, JobTicket.SurfaceStatus, void>)NativeObject.Slot((void*)Callback, 0))((uint)surface, status);
         }
 
         private void SetState(JobStates state)
@@ -456,7 +440,7 @@ namespace JobManager
                 return;
             State = state;
             if (Callback != IntPtr.Zero)
-                Marshal.GetDelegateForFunctionPointer<StatusFn>(NativeObject.Slot((void*)Callback, 3))(state, Hold);
+                ((delegate* unmanaged[Cdecl]<JobStates, HoldReason, void>)NativeObject.Slot((void*)Callback, 3))(state, Hold);
             Manager.Changed(IJobQueue.ChangeType.JobChanged, Id);
         }
     }
