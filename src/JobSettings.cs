@@ -53,6 +53,121 @@ namespace IXVEVO.Interop
             m_jobSettingsUM = jobSettingsUM;
         }
 
+        #region Settings
+
+        // Each setter returns the native result through TicketSettings.CheckResultSettings; getters of
+        // unset values give the type's default.
+
+        private unsafe SettingResult Set(string key, object valueUM)
+        {
+            return TicketSettings.CheckResultSettings(m_jobSettingsUM->Set(key, valueUM));
+        }
+
+        private unsafe T Get<T>(string key)
+        {
+            return m_jobSettingsUM->Get(key) is T valueUM ? valueUM : default(T);
+        }
+
+        private unsafe bool IsDefined(string key)
+        {
+            return m_jobSettingsUM->IsDefined(key);
+        }
+
+        /// <summary>
+        /// Times go to the ticket as whole seconds since m_unixEpochTime; earlier times are invalid.
+        /// </summary>
+        private SettingResult SetTime(string key, DateTime valueMN)
+        {
+            return Set(key, (long)Math.Floor((valueMN - m_unixEpochTime).TotalSeconds));
+        }
+
+        private DateTime? GetTime(string key)
+        {
+            return IsDefined(key) ? m_unixEpochTime.AddSeconds(Get<long>(key)) : (DateTime?)null;
+        }
+
+        public SettingResult SetJobName(string valueMN) { return Set("JobName", valueMN); }
+        public string GetJobName() { return Get<string>("JobName"); }
+        public bool IsJobNameDefined() { return IsDefined("JobName"); }
+
+        public SettingResult SetPrintingOrder(bool isFirstPageOnTopEnabled) { return Set("PrintingOrder", isFirstPageOnTopEnabled); }
+        public bool PrintingOrder { get { return Get<bool>("PrintingOrder"); } }
+        public bool IsPrintingOrderDefined() { return IsDefined("PrintingOrder"); }
+
+        public SettingResult SetJobCopies(int copies) { return Set("JobCopies", copies); }
+        public uint JobCopies { get { return (uint)Get<int>("JobCopies"); } }
+        public bool IsJobCopiesDefined() { return IsDefined("JobCopies"); }
+
+        public SettingResult SetJobCollate(bool value) { return Set("JobCollate", value); }
+        public bool JobCollate { get { return Get<bool>("JobCollate"); } }
+        public bool IsJobCollateDefined() { return IsDefined("JobCollate"); }
+
+        public SettingResult SetAccountId(string valueMN) { return Set("AccountId", valueMN); }
+        public string AccountId { get { return Get<string>("AccountId"); } }
+        public bool IsAccountIdDefined() { return IsDefined("AccountId"); }
+
+        public SettingResult SetComments(string valueMN) { return Set("Comments", valueMN); }
+        public string Comments { get { return Get<string>("Comments"); } }
+        public bool IsCommentsDefined() { return IsDefined("Comments"); }
+
+        public SettingResult SetUserName(string valueMN) { return Set("UserName", valueMN); }
+        public string UserName { get { return Get<string>("UserName"); } }
+        public bool IsUserNameDefined() { return IsDefined("UserName"); }
+
+        public SettingResult SetProjectId(string valueMN) { return Set("ProjectId", valueMN); }
+        public string ProjectId { get { return Get<string>("ProjectId"); } }
+        public bool IsProjectIdDefined() { return IsDefined("ProjectId"); }
+
+        public SettingResult SetTotalNumberOfSurfaces(int valueMN) { return Set("TotalNumberOfSurfaces", valueMN); }
+        public int TotalNumberOfSurfaces { get { return Get<int>("TotalNumberOfSurfaces"); } }
+        public bool IsTotalNumberOfSurfacesDefined() { return IsDefined("TotalNumberOfSurfaces"); }
+
+        public SettingResult SetApplicationUuid(string valueMN) { return Set("ApplicationUuid", valueMN); }
+        public string ApplicationUuid { get { return Get<string>("ApplicationUuid"); } }
+        public bool IsApplicationUuidDefined() { return IsDefined("ApplicationUuid"); }
+
+        public SettingResult SetApplicationName(string valueMN) { return Set("ApplicationName", valueMN); }
+        public string ApplicationName { get { return Get<string>("ApplicationName"); } }
+        public bool IsApplicationNameDefined() { return IsDefined("ApplicationName"); }
+
+        public SettingResult SetApplicationHostName(string valueMN) { return Set("HostName", valueMN); }
+        public string HostName { get { return Get<string>("HostName"); } }
+        public bool IsHostNameDefined() { return IsDefined("HostName"); }
+
+        public SettingResult SetJobSource(JobSourceMN valueMN) { return Set("JobSource", Module1.MappingJobSource(valueMN)); }
+        public JobSourceMN JobSource { get { return Module1.MappingJobSource(Get<JobTicket.ITicketSettings.JobSource.type>("JobSource")); } }
+        public bool IsJobSourceDefined() { return IsDefined("JobSource"); }
+
+        public SettingResult SetTimestamp(DateTime valueMN) { return SetTime("Timestamp", valueMN); }
+        public DateTime? Timestamp { get { return GetTime("Timestamp"); } }
+        public bool IsTimestampDefined() { return IsDefined("Timestamp"); }
+
+        public SettingResult SetCompletionTimestamp(DateTime valueMN) { return SetTime("CompletionTimestamp", valueMN); }
+        public DateTime? CompletionTimestamp { get { return GetTime("CompletionTimestamp"); } }
+        public bool IsCompletionTimestampDefined() { return IsDefined("CompletionTimestamp"); }
+
+        public SettingResult SetCopyFromJobUuid(string valueMN) { return Set("CopyFromJobUuid", valueMN); }
+        public string CopyFromJobUuid { get { return Get<string>("CopyFromJobUuid"); } }
+        public bool IsCopyFromJobUuidDefined() { return IsDefined("CopyFromJobUuid"); }
+
+        public SettingResult SetHasSeparator(bool hasSeparator) { return Set("HasSeparator", hasSeparator); }
+        public bool HasSeparator { get { return Get<bool>("HasSeparator"); } }
+        public bool IsHasSeparatorDefined() { return IsDefined("HasSeparator"); }
+
+        public SettingResult SetHoldForPreview(bool valueMN) { return Set("HoldForPreview", valueMN); }
+        public bool HoldForPreview { get { return Get<bool>("HoldForPreview"); } }
+        public bool IsHoldForPreviewDefined() { return IsDefined("HoldForPreview"); }
+
+        public SettingResult SetFMBillable(bool FMBillable) { return Set("FMBillable", FMBillable); }
+        public bool FMBillable { get { return Get<bool>("FMBillable"); } }
+        public bool IsFMBillableDefined() { return IsDefined("FMBillable"); }
+
+        public SettingResult SetFMToken(string valueMN) { return Set("FMToken", valueMN); }
+        public string FMToken { get { return Get<string>("FMToken"); } }
+        public bool IsFMTokenDefined() { return IsDefined("FMToken"); }
+
+        #endregion Settings
+
         /// <summary>
         /// Implement IDisposable
         /// </summary>

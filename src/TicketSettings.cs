@@ -710,6 +710,341 @@ namespace IXVEVO.Interop
         }
 
         /// <summary>
+        /// Native-to-managed direction of the Rendering resolution mapping, for the getters. Any other native value
+        /// asserts and returns Res300.
+        /// </summary>
+        static internal RenderingResolution MappingRenderingResolution(JobTicket.ITicketSettings.RenderingResolution.type renderResolutionUM)
+        {
+            RenderingResolution renderResolution = RenderingResolution.Res300;
+
+            switch (renderResolutionUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Rendering resolution UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.RenderingResolution.type._150DPI:
+                    renderResolution = RenderingResolution.Res150;
+                    break;
+                case JobTicket.ITicketSettings.RenderingResolution.type._200DPI:
+                    renderResolution = RenderingResolution.Res200;
+                    break;
+                case JobTicket.ITicketSettings.RenderingResolution.type._300DPI:
+                    renderResolution = RenderingResolution.Res300;
+                    break;
+                case JobTicket.ITicketSettings.RenderingResolution.type._400DPI:
+                    renderResolution = RenderingResolution.Res400;
+                    break;
+                case JobTicket.ITicketSettings.RenderingResolution.type._600DPI:
+                    renderResolution = RenderingResolution.Res600;
+                    break;
+                case JobTicket.ITicketSettings.RenderingResolution.type._1200DPI:
+                    renderResolution = RenderingResolution.Res1200;
+                    break;
+            }
+
+            return renderResolution;
+        }
+
+        /// <summary>
+        /// Native-to-managed direction of the Content Rotation mapping, for the getters. Any other native value
+        /// asserts and returns Rot0.
+        /// </summary>
+        static internal Rotation MappingRotation(JobTicket.ITicketSettings.Rotation.type rotationUM)
+        {
+            Rotation rotation = Rotation.Rot0;
+
+            switch (rotationUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Content Rotation UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.Rotation.type._0:
+                    rotation = Rotation.Rot0;
+                    break;
+                case JobTicket.ITicketSettings.Rotation.type._90:
+                    rotation = Rotation.Rot90;
+                    break;
+                case JobTicket.ITicketSettings.Rotation.type._180:
+                    rotation = Rotation.Rot180;
+                    break;
+                case JobTicket.ITicketSettings.Rotation.type._270:
+                    rotation = Rotation.Rot270;
+                    break;
+            }
+
+            return rotation;
+        }
+
+        /// <summary>
+        /// Native-to-managed direction of the Media Source mapping, for the getters. Any other native value
+        /// asserts and returns Roll1.
+        /// </summary>
+        static internal MediaSource MappingMediaSource(JobTicket.ITicketSettings.MediaSource.type mediaSourceUM)
+        {
+            MediaSource mediaSource = MediaSource.Roll1;
+
+            switch (mediaSourceUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Media Source UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.MediaSource.type.MANUAL_FEED:
+                    mediaSource = MediaSource.ManualFeed;
+                    break;
+                case JobTicket.ITicketSettings.MediaSource.type.ROLL_1:
+                    mediaSource = MediaSource.Roll1;
+                    break;
+                case JobTicket.ITicketSettings.MediaSource.type.ROLL_2:
+                    mediaSource = MediaSource.Roll2;
+                    break;
+                case JobTicket.ITicketSettings.MediaSource.type.ROLL_3:
+                    mediaSource = MediaSource.Roll3;
+                    break;
+                case JobTicket.ITicketSettings.MediaSource.type.ROLL_4:
+                    mediaSource = MediaSource.Roll4;
+                    break;
+                case JobTicket.ITicketSettings.MediaSource.type.ROLL_5:
+                    mediaSource = MediaSource.Roll5;
+                    break;
+                case JobTicket.ITicketSettings.MediaSource.type.ROLL_6:
+                    mediaSource = MediaSource.Roll6;
+                    break;
+                case JobTicket.ITicketSettings.MediaSource.type.ROLL:
+                    mediaSource = MediaSource.Roll;
+                    break;
+                case JobTicket.ITicketSettings.MediaSource.type.AUTO:
+                    mediaSource = MediaSource.Auto;
+                    break;
+            }
+
+            return mediaSource;
+        }
+
+        /// <summary>
+        /// Native-to-managed direction of the Render Intent mapping, for the getters. Any other native value
+        /// asserts and returns Perceptual.
+        /// </summary>
+        static internal RenderIntent MappingRenderIntent(JobTicket.ITicketSettings.RenderIntent.type renderIntentUM)
+        {
+            RenderIntent renderIntent = RenderIntent.Perceptual;
+
+            switch (renderIntentUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Render Intent UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.RenderIntent.type.PERCEPTUAL:
+                    renderIntent = RenderIntent.Perceptual;
+                    break;
+                case JobTicket.ITicketSettings.RenderIntent.type.RELATIVE_COLORIMETRIC:
+                    renderIntent = RenderIntent.RelativeColorimetric;
+                    break;
+                case JobTicket.ITicketSettings.RenderIntent.type.SATURATION:
+                    renderIntent = RenderIntent.Saturation;
+                    break;
+                case JobTicket.ITicketSettings.RenderIntent.type.ABSOLUTE_COLORIMETRIC:
+                    renderIntent = RenderIntent.AbsoluteColorimetric;
+                    break;
+            }
+
+            return renderIntent;
+        }
+
+        /// <summary>
+        /// Native-to-managed direction of the Boolean Plus Default mapping, for the getters. Any other native value
+        /// asserts and returns False.
+        /// </summary>
+        static internal BooleanPlusDefault MappingBooleanPlusDefault(JobTicket.ITicketSettings.BooleanPlusDefault.type booleanPlusDefaultUM)
+        {
+            BooleanPlusDefault booleanPlusDefault = BooleanPlusDefault.False;
+
+            switch (booleanPlusDefaultUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Boolean Plus Default UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.BooleanPlusDefault.type.FALSE:
+                    booleanPlusDefault = BooleanPlusDefault.False;
+                    break;
+                case JobTicket.ITicketSettings.BooleanPlusDefault.type.TRUE:
+                    booleanPlusDefault = BooleanPlusDefault.True;
+                    break;
+                case JobTicket.ITicketSettings.BooleanPlusDefault.type.DEFAULT:
+                    booleanPlusDefault = BooleanPlusDefault.Default;
+                    break;
+            }
+
+            return booleanPlusDefault;
+        }
+
+        /// <summary>
+        /// Native-to-managed direction of the Color Space mapping, for the getters. Any other native value
+        /// asserts and returns SRGB.
+        /// </summary>
+        static internal ColorSpace MappingColorSpace(JobTicket.ITicketSettings.ColorSpace.type colorSpaceUM)
+        {
+            ColorSpace colorSpace = ColorSpace.SRGB;
+
+            switch (colorSpaceUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Color Space UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.ColorSpace.type.SRGB:
+                    colorSpace = ColorSpace.SRGB;
+                    break;
+                case JobTicket.ITicketSettings.ColorSpace.type.DEVICE_CALIBRATED:
+                    colorSpace = ColorSpace.DeviceCalibrated;
+                    break;
+            }
+
+            return colorSpace;
+        }
+
+        /// <summary>
+        /// Native-to-managed direction of the Crop Marks mapping, for the getters. Any other native value
+        /// asserts and returns None.
+        /// </summary>
+        static internal CropMarks MappingCropMarks(JobTicket.ITicketSettings.CropMarks.type cropMarksUM)
+        {
+            CropMarks cropMarks = CropMarks.None;
+
+            switch (cropMarksUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Crop Marks UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.CropMarks.type.NONE:
+                    cropMarks = CropMarks.None;
+                    break;
+                case JobTicket.ITicketSettings.CropMarks.type.HPCUT:
+                    cropMarks = CropMarks.HpCutLines;
+                    break;
+            }
+
+            return cropMarks;
+        }
+
+        /// <summary>
+        /// Native-to-managed direction of the Roll Switch Policy mapping, for the getters. Any other native value
+        /// asserts and returns MaximizeProductivity.
+        /// </summary>
+        static internal RollSwitchPolicy MappingRollSwitchPolicy(JobTicket.ITicketSettings.RollSwitchPolicy.type rollSwitchPolicyUM)
+        {
+            RollSwitchPolicy rollSwitchPolicy = RollSwitchPolicy.MaximizeProductivity;
+
+            switch (rollSwitchPolicyUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Roll Switch Policy UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.RollSwitchPolicy.type.MAXIMIZE:
+                    rollSwitchPolicy = RollSwitchPolicy.MaximizeProductivity;
+                    break;
+                case JobTicket.ITicketSettings.RollSwitchPolicy.type.LESS_REMAINING_PAPER:
+                    rollSwitchPolicy = RollSwitchPolicy.LessRemainingPaper;
+                    break;
+            }
+
+            return rollSwitchPolicy;
+        }
+
+        /// <summary>
+        /// Native-to-managed direction of the Media Destination mapping, for the getters. Any other native value
+        /// asserts and returns None.
+        /// </summary>
+        static internal MediaDestination MappingMediaDestination(JobTicket.ITicketSettings.MediaDestination.type mediaDestinationUM)
+        {
+            MediaDestination mediaDestination = MediaDestination.None;
+
+            switch (mediaDestinationUM)
+            {
+                default:
+                    {
+                        string inFileName = "JobProcessing.cpp";
+                        string msg = "ERROR: ASSERTION FAILED in file " + inFileName + ". Undefined Value for Media Destination UM setting";
+                        Logger.Log("ASSERT", msg);
+                        System.Diagnostics.Trace.Assert(false, msg);
+                        break;
+                    }
+                case JobTicket.ITicketSettings.MediaDestination.type.NONE:
+                    mediaDestination = MediaDestination.None;
+                    break;
+                case JobTicket.ITicketSettings.MediaDestination.type.BASKET:
+                    mediaDestination = MediaDestination.Basket;
+                    break;
+                case JobTicket.ITicketSettings.MediaDestination.type.STACKER:
+                    mediaDestination = MediaDestination.Stacker;
+                    break;
+                case JobTicket.ITicketSettings.MediaDestination.type.TAKEUP_REEL:
+                    mediaDestination = MediaDestination.TakeUpReel;
+                    break;
+                case JobTicket.ITicketSettings.MediaDestination.type.FOLDER:
+                    mediaDestination = MediaDestination.Folder;
+                    break;
+            }
+
+            return mediaDestination;
+        }
+
+        /// <summary>
+        /// A rectangle as the ticket keeps it: x, y, width, height.
+        /// </summary>
+        static internal (double, double, double, double) MappingRect(System.Windows.Rect rectMN)
+        {
+            return (rectMN.X, rectMN.Y, rectMN.Width, rectMN.Height);
+        }
+
+        /// <summary>
+        /// The rectangle the ticket keeps; Rect.Empty while unset.
+        /// </summary>
+        static internal System.Windows.Rect MappingRect((double, double, double, double)? rectUM)
+        {
+            return rectUM.HasValue ? new System.Windows.Rect(rectUM.Value.Item1, rectUM.Value.Item2, rectUM.Value.Item3, rectUM.Value.Item4)
+                : System.Windows.Rect.Empty;
+        }
+
+        /// <summary>
         /// Implement IDisposable
         /// </summary>
         /// <param name="disposing">If disposing equals true, dispose all managed and unmanaged resources</param>

@@ -997,7 +997,11 @@ namespace IXVEVO.Interop {
     }
 
     public enum MediaDestination {
-        None
+        None,
+        Basket,
+        Stacker,
+        TakeUpReel,
+        Folder
     }
 
     public enum MediaSource {
