@@ -10,6 +10,7 @@ namespace IXVEVO.Interop.Example
         private static int Main(string[] args)
         {
             Console.WriteLine("IXVEVO.Interop example");
+            IAnalyzerManaged analyzer = Analysis.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
             return 0;
         }
     }

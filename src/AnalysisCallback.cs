@@ -35,7 +35,97 @@ namespace IXVEVO.Interop
 
 		#endregion Member Variables
 
+		/// <summary>
+		/// Builds the native callback structure from the marshal methods. Every delegate starts as
+		/// a no-op, so the caller sets only those it listens to.
+		/// </summary>
+		public unsafe AnalysisCallback()
+		{
+			setDocumentNameCallback = delegate { };
+			setDocumentFormatCallback = delegate { };
+			setPageCountCallback = delegate { };
+			setJobTicketCallback = delegate { };
+			pageEndCallback = delegate { };
+			analysisCompleteCallback = delegate { };
+			analysisErrorCallback = delegate { };
+			pageNotSupportedCallback = delegate { };
+
+			setDocumentNameMarshallGCHandle = GCHandle.Alloc(new SetDocumentNameMarshallCallback(SetDocumentNameMarshal));
+			setDocumentFormatMarshallGCHandle = GCHandle.Alloc(new SetDocumentFormatMarshallCallback(SetDocumentFormatMarshal));
+			setPageCountMarshallGCHandle = GCHandle.Alloc(new SetPageCountMarshallCallback(SetPageCountMarshal));
+			setJobTicketMarshallGCHandle = GCHandle.Alloc(new SetJobTicketMarshallCallback(SetJobTicketMarshal));
+			pageEndMarshallGCHandle = GCHandle.Alloc(new PageEndMarshallCallback(PageEndMarshal));
+			analysisCompleteMarshallGCHandle = GCHandle.Alloc(new AnalysisCompleteMarshallCallback(AnalysisCompleteMarshal));
+			analysisErrorMarshallGCHandle = GCHandle.Alloc(new AnalysisErrorMarshallCallback(AnalysisErrorMarshal));
+			pageNotSupportedMarshallGCHandle = GCHandle.Alloc(new PageNotSupportedMarshallCallback(PageNotSupportedMarshal));
+
+			// 8 bytes, then one function pointer per marshal, in the order of the GC handles.
+			m_analysisCallbackUM = (AnalysisCallbackII*)Marshal.AllocHGlobal(sizeof(AnalysisCallbackII));
+			IntPtr* slots = (IntPtr*)m_analysisCallbackUM;
+			slots[0] = IntPtr.Zero;
+			slots[1] = Marshal.GetFunctionPointerForDelegate((Delegate)setDocumentNameMarshallGCHandle.Target);
+			slots[2] = Marshal.GetFunctionPointerForDelegate((Delegate)setDocumentFormatMarshallGCHandle.Target);
+			slots[3] = Marshal.GetFunctionPointerForDelegate((Delegate)setPageCountMarshallGCHandle.Target);
+			slots[4] = Marshal.GetFunctionPointerForDelegate((Delegate)setJobTicketMarshallGCHandle.Target);
+			slots[5] = Marshal.GetFunctionPointerForDelegate((Delegate)pageEndMarshallGCHandle.Target);
+			slots[6] = Marshal.GetFunctionPointerForDelegate((Delegate)analysisCompleteMarshallGCHandle.Target);
+			slots[7] = Marshal.GetFunctionPointerForDelegate((Delegate)analysisErrorMarshallGCHandle.Target);
+			slots[8] = Marshal.GetFunctionPointerForDelegate((Delegate)pageNotSupportedMarshallGCHandle.Target);
+		}
+
+		private unsafe void ReleaseResources()
+		{
+			if (m_analysisCallbackUM == null)
+			{
+				return;
+			}
+
+			Marshal.FreeHGlobal((IntPtr)m_analysisCallbackUM);
+			m_analysisCallbackUM = null;
+			setDocumentNameMarshallGCHandle.Free();
+			setDocumentFormatMarshallGCHandle.Free();
+			setPageCountMarshallGCHandle.Free();
+			setJobTicketMarshallGCHandle.Free();
+			pageEndMarshallGCHandle.Free();
+			analysisCompleteMarshallGCHandle.Free();
+			analysisErrorMarshallGCHandle.Free();
+			pageNotSupportedMarshallGCHandle.Free();
+		}
+
+		#region Delegates
+
+		public SetDocumentNameCallback OnDocumentName { get { return setDocumentNameCallback; } set { setDocumentNameCallback = value; } }
+		public SetDocumentFormatCallback OnDocumentFormat { get { return setDocumentFormatCallback; } set { setDocumentFormatCallback = value; } }
+		public SetPageCountCallback OnPageCount { get { return setPageCountCallback; } set { setPageCountCallback = value; } }
+		public SetJobTicketCallback OnJobTicket { get { return setJobTicketCallback; } set { setJobTicketCallback = value; } }
+		public PageEndCallback OnPageEnd { get { return pageEndCallback; } set { pageEndCallback = value; } }
+		public AnalysisCompleteCallback OnAnalysisComplete { get { return analysisCompleteCallback; } set { analysisCompleteCallback = value; } }
+		public AnalysisErrorCallback OnAnalysisError { get { return analysisErrorCallback; } set { analysisErrorCallback = value; } }
+		public PageNotSupportedCallback OnPageNotSupported { get { return pageNotSupportedCallback; } set { pageNotSupportedCallback = value; } }
+
+		#endregion Delegates
+
 		#region Callbacks
+
+		internal unsafe void SetDocumentNameMarshal(IAnalysisTicket* analysisTicketUM, char* documentName)
+		{
+			setDocumentNameCallback(new string(documentName));
+		}
+
+		internal unsafe void SetDocumentFormatMarshal(IAnalysisTicket* analysisTicketUM, char* documentFormat)
+		{
+			setDocumentFormatCallback(new string(documentFormat));
+		}
+
+		internal unsafe void PageEndMarshal(IAnalysisTicket* analysisTicketUM, IPageData* pageData)
+		{
+			pageEndCallback((int)pageData->GetPageIndex());
+		}
+
+		internal unsafe void PageNotSupportedMarshal(IAnalysisTicket* analysisTicketUM, IPageData* pageData)
+		{
+			pageNotSupportedCallback((int)pageData->GetPageIndex());
+		}
 
 		//////////
 		// Set the page count

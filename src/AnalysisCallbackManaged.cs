@@ -12,6 +12,9 @@ namespace IXVEVO.Interop
 
     public partial class AnalysisCallbackManaged : IAnalysisCallbackManaged
     {
+        // The copy of the native callback structure.
+        internal AnalysisCallbackII nativeCallbackUM;
+
         /// <summary>
         /// Copies the caller's structure by value when constructed.
         /// </summary>

@@ -49,6 +49,23 @@ namespace IXVEVO.Interop
             NativeMethods.Terminate(true);
 		}
 
+		/// <summary>
+		/// An analyzer for the document file at the given path; the engine keeps the native
+		/// analyzer. Throws when the manager has not been started (or was terminated).
+		/// </summary>
+		public static unsafe IAnalyzerManaged CreateAnalyzer(string documentPath)
+		{
+			IAnalyzer* analyzerUM = analysisManagerInstanceUM == null ? null : analysisManagerInstanceUM->CreateAnalyzer(documentPath);
+			if (analyzerUM == null)
+			{
+				throw new InvalidOperationException("The analysis manager is not running.");
+			}
+
+			Analyzer analyzer = new Analyzer();
+			analyzer.AssignAnalyzerUM(analyzerUM);
+			return analyzer;
+		}
+
         protected virtual void Dispose(
 [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 bool disposing)

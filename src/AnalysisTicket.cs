@@ -13,6 +13,34 @@ namespace IXVEVO.Interop
 
 		#endregion Member Variables
 
+		public unsafe AnalysisTicket()
+		{
+			m_analysisTicketUM = ISimpleAnalysisTicket.Create();
+		}
+
+		private unsafe void ReleaseResources()
+		{
+			if (m_analysisTicketUM != null)
+			{
+				m_analysisTicketUM->Release();
+				m_analysisTicketUM = null;
+			}
+		}
+
+		public virtual unsafe void SetOpenPassword(string password)
+		{
+			m_analysisTicketUM->SetOpenPassword(password);
+		}
+
+		public virtual unsafe void SetUriFilter(string filter)
+		{
+			m_analysisTicketUM->SetUriFilter(filter);
+		}
+
+		public virtual unsafe void SetDownloadPath(string downloadPath)
+		{
+			m_analysisTicketUM->SetDownloadPath(downloadPath);
+		}
 
 		/// <summary>
 		/// Returns the stored native pointer as is; the caller must not use it after the native

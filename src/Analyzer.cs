@@ -61,6 +61,64 @@ namespace IXVEVO.Interop
             return m_analyzerUM;
         }
 
+        /// <summary>
+        /// The engine reports through the callback while it runs; the document's data (with one
+        /// PageData per page) then replaces any earlier one, and is null when analysis failed.
+        /// </summary>
+        public virtual unsafe void Analyze(IAnalysisTicketMN analysisTicketMN, IAnalysisCallbackManaged analysisCallbackMN, [MarshalAs(UnmanagedType.U1)] bool urgent)
+        {
+            m_analyzerUM->Analyze(analysisTicketMN.RetrieveAnalysisTicketUM(), analysisCallbackMN.RetrieveCallbackUM(), urgent);
+
+            ReleaseResources();
+            m_documentDataMN = null;
+            IDocumentData* documentDataUM = m_analyzerUM->GetDocumentData();
+            if (documentDataUM != null)
+            {
+                DocumentData documentDataMN = new DocumentData();
+                documentDataMN.AssignDocumentDataUM(documentDataUM);
+                documentDataMN.CreateAllDataElements();
+                m_documentDataMN = documentDataMN;
+            }
+        }
+
+        public virtual unsafe void Cancel()
+        {
+            m_analyzerUM->Cancel();
+        }
+
+        /// <summary>
+        /// Document data of null (not analysed) is passed on; the engine reports it as an error.
+        /// </summary>
+        public virtual unsafe void CreateThumbnail(IDocumentDataManaged documentDataMN, uint documentPages, int[] thumbnailSizes, IThumbnailCallbackManaged thumbnailCallbackMN, [MarshalAs(UnmanagedType.U1)] bool urgent)
+        {
+            IDocumentData* documentDataUM = documentDataMN == null ? null : documentDataMN.RetrieveDocumentDataUM();
+            m_analyzerUM->CreateThumbnail(documentDataUM, documentPages, thumbnailSizes, thumbnailCallbackMN.RetrieveCallbackUM(), urgent);
+        }
+
+        /// <summary>
+        /// Does nothing before a document has been analysed; the same holds for UpdateDataElement.
+        /// </summary>
+        public virtual void CreateAllDataElements()
+        {
+            if (m_documentDataMN != null)
+            {
+                m_documentDataMN.CreateAllDataElements();
+            }
+        }
+
+        public virtual void UpdateDataElement(int pageIndex)
+        {
+            if (m_documentDataMN != null)
+            {
+                m_documentDataMN.UpdateDataElement(pageIndex);
+            }
+        }
+
+        public virtual unsafe void UpdatePath(string newPath)
+        {
+            m_analyzerUM->UpdatePath(newPath);
+        }
+
         #endregion Analyzer (MgdC++) to Analzyer (Nat C++)
 
         protected virtual void Dispose(

@@ -71,6 +71,70 @@ namespace IXVEVO.Interop
         {
             return m_documentDataUM;
         }
+
+        public virtual unsafe int GetPermissions()
+        {
+            return m_documentDataUM->GetPermissions();
+        }
+
+        /// <summary>
+        /// The engine reads every page's data again, and each page gets its PageData.
+        /// </summary>
+        public virtual unsafe void CreateAllDataElements()
+        {
+            m_documentDataUM->CreateAllDataElements();
+            for (uint pageIndex = 0; pageIndex < m_documentDataUM->GetPageCount(); pageIndex++)
+            {
+                AddPageData((int)pageIndex);
+            }
+        }
+
+        /// <summary>
+        /// The engine reads this page's data again; an index outside the document is ignored.
+        /// </summary>
+        public virtual unsafe void UpdateDataElement(int pageIndex)
+        {
+            if (pageIndex >= 0 && pageIndex < m_documentDataUM->GetPageCount())
+            {
+                m_documentDataUM->UpdateDataElement(pageIndex);
+                AddPageData(pageIndex);
+            }
+        }
+
+        private unsafe void AddPageData(int pageIndex)
+        {
+            if (!m_pageDataMN.ContainsKey(pageIndex))
+            {
+                PageData pageDataMN = new PageData();
+                pageDataMN.AssignPageDataUM(m_documentDataUM->GetPage((uint)pageIndex));
+                m_pageDataMN[pageIndex] = pageDataMN;
+            }
+        }
+
+        /// <summary>
+        /// Each value is paired with its page index, -1 for the document itself; nothing is stored
+        /// and false comes back when a page index is outside the document.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual unsafe bool SetMetadata(string namespaceName, string namespacePrefix, string key, IList<Tuple<int, string>> values)
+        {
+            int[] pageIndexes = new int[values.Count];
+            string[] texts = new string[values.Count];
+            for (int i = 0; i < values.Count; i++)
+            {
+                pageIndexes[i] = values[i].Item1;
+                texts[i] = values[i].Item2;
+            }
+            return m_documentDataUM->SetMetadata(namespaceName, namespacePrefix, key, pageIndexes, texts);
+        }
+
+        /// <summary>
+        /// Null when nothing was set under this key for this page (-1 for the document).
+        /// </summary>
+        public virtual unsafe string GetMetadata(string namespaceName, string key, int pageIndex)
+        {
+            return m_documentDataUM->GetMetadata(namespaceName, key, pageIndex);
+        }
 		#endregion DocumentData (MgdC++) to DocumentData (Nat. C++)
 
 

@@ -33,7 +33,76 @@ namespace IXVEVO.Interop
 
 		#endregion Member Variables
 
+		/// <summary>
+		/// Builds the native callback structure from the marshal methods. Every delegate starts as
+		/// a no-op, so the caller sets only those it listens to.
+		/// </summary>
+		public unsafe ThumbnailCallback()
+		{
+			thumbnailSnapshotsAvailableCallback = delegate { };
+			thumbnailCompleteCallback = delegate { };
+			thumbnailErrorCallback = delegate { };
+			pageThumbnailsFinishedCallback = delegate { };
+			thumbnailCreationCompleteCallback = delegate { };
+
+			thumbnailSnapshotsAvailableMarshallGCHandle = GCHandle.Alloc(new ThumbnailSnapshotsAvailableMarshallCallback(ThumbnailSnapshotsAvailableMarshal));
+			thumbnailCompleteMarshallGCHandle = GCHandle.Alloc(new ThumbnailCompleteMarshallCallback(ThumbnailCompleteMarshal));
+			thumbnailErrorMarshallGCHandle = GCHandle.Alloc(new ThumbnailErrorMarshallCallback(ThumbnailErrorMarshal));
+			pageThumbnailsFinishedMarshallGCHandle = GCHandle.Alloc(new PageThumbnailsFinishedMarshallCallback(PageThumbnailsFinishedMarshal));
+			thumbnailCreationCompleteMarshallGCHandle = GCHandle.Alloc(new ThumbnailCreationCompleteMarshallCallback(ThumbnailCreationCompleteMarshal));
+
+			// 8 bytes, then one function pointer per marshal, in the order of the GC handles.
+			callbackUM = (ThumbnailCallbackII*)Marshal.AllocHGlobal(sizeof(ThumbnailCallbackII));
+			IntPtr* slots = (IntPtr*)callbackUM;
+			slots[0] = IntPtr.Zero;
+			slots[1] = Marshal.GetFunctionPointerForDelegate((Delegate)thumbnailSnapshotsAvailableMarshallGCHandle.Target);
+			slots[2] = Marshal.GetFunctionPointerForDelegate((Delegate)thumbnailCompleteMarshallGCHandle.Target);
+			slots[3] = Marshal.GetFunctionPointerForDelegate((Delegate)thumbnailErrorMarshallGCHandle.Target);
+			slots[4] = Marshal.GetFunctionPointerForDelegate((Delegate)pageThumbnailsFinishedMarshallGCHandle.Target);
+			slots[5] = Marshal.GetFunctionPointerForDelegate((Delegate)thumbnailCreationCompleteMarshallGCHandle.Target);
+		}
+
+		private unsafe void ReleaseResources()
+		{
+			if (callbackUM == null)
+			{
+				return;
+			}
+
+			Marshal.FreeHGlobal((IntPtr)callbackUM);
+			callbackUM = null;
+			thumbnailSnapshotsAvailableMarshallGCHandle.Free();
+			thumbnailCompleteMarshallGCHandle.Free();
+			thumbnailErrorMarshallGCHandle.Free();
+			pageThumbnailsFinishedMarshallGCHandle.Free();
+			thumbnailCreationCompleteMarshallGCHandle.Free();
+		}
+
+		#region Delegates
+
+		public ThumbnailSnapshotsAvailableCallback OnSnapshotsAvailable { get { return thumbnailSnapshotsAvailableCallback; } set { thumbnailSnapshotsAvailableCallback = value; } }
+		public ThumbnailCompleteCallback OnThumbnailComplete { get { return thumbnailCompleteCallback; } set { thumbnailCompleteCallback = value; } }
+		public ThumbnailErrorCallback OnThumbnailError { get { return thumbnailErrorCallback; } set { thumbnailErrorCallback = value; } }
+		public PageThumbnailsFinishedCallback OnPageThumbnailsFinished { get { return pageThumbnailsFinishedCallback; } set { pageThumbnailsFinishedCallback = value; } }
+		public ThumbnailCreationCompleteCallback OnCreationComplete { get { return thumbnailCreationCompleteCallback; } set { thumbnailCreationCompleteCallback = value; } }
+
+		#endregion Delegates
+
 		#region Callbacks
+
+		////////////
+		// Called when one thumbnail of a page is made.
+		internal unsafe void ThumbnailCompleteMarshal(IThumbnailCreationTicket* ticket, IPageData* pageData, IThumbnail* thumbnail)
+		{
+			thumbnailCompleteCallback((int)pageData->GetPageIndex(), thumbnail->GetWidth(), thumbnail->GetHeight());
+		}
+
+		////////////
+		// Called when every thumbnail of a page is made.
+		internal unsafe void PageThumbnailsFinishedMarshal(IThumbnailCreationTicket* ticket, IPageData* pageData)
+		{
+			pageThumbnailsFinishedCallback((int)pageData->GetPageIndex());
+		}
 
 		////////////
 		// Called when thumbnail snapshots are available.

@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+namespace IXVEVO.Interop {
+/// <summary>
+/// Cdecl must match the native caller; the delegate must stay referenced while native code holds
+/// it.
+/// </summary>
+[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+public unsafe delegate void PageEndMarshallCallback(IAnalysisTicket* analysisTicketUM, IPageData* pageData);
+}

@@ -1,0 +1,6 @@
+namespace IXVEVO.Interop {
+/// <summary>
+/// The page of this zero-based index could not be analysed as it stands.
+/// </summary>
+public delegate void PageNotSupportedCallback(int pageIndex);
+}

@@ -1,0 +1,6 @@
+namespace IXVEVO.Interop {
+/// <summary>
+/// Snapshots of a page's thumbnails are available.
+/// </summary>
+public delegate void ThumbnailSnapshotsAvailableCallback();
+}
