@@ -568,18 +568,6 @@ public unsafe struct IAnalysisCallback
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IAnalysisManager
-{
-    private long storage;
-
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct SysFontAttrib
-    {
-        private long storage;
-    }
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IDocumentGenerator
 {
     private long storage;
@@ -688,12 +676,6 @@ public unsafe struct IAnalysisTicket
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IAnalyzer
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IAppConfig
 {
     private long storage;
@@ -701,18 +683,6 @@ public unsafe struct IAppConfig
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct ILog
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IPageData
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IThumbnail
 {
     private long storage;
 }
@@ -770,19 +740,7 @@ public unsafe struct IThumbnailCallback
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IDocumentData
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IIdentification
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct ISimpleAnalysisTicket
 {
     private long storage;
 }
