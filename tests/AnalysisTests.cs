@@ -27,7 +27,7 @@ namespace IXVEVO.Interop.Tests
                 callback.OnDocumentName = n => events.Add("name " + n);
                 callback.OnDocumentFormat = f => events.Add("format " + f);
                 callback.OnPageCount = c => events.Add("pages " + c);
-                callback.OnJobTicket = t => events.Add("ticket");
+                callback.OnJobTicket = t => events.Add($"ticket {t.NumberOfDocuments()} {t.GetPage(t.GetDocument(0), 2) != null} {t.GetPage(t.GetDocument(0), 3) != null}");
                 callback.OnPageEnd = i => events.Add("end " + i);
                 callback.OnPageNotSupported = i => events.Add("unsupported " + i);
                 callback.OnAnalysisComplete = () => events.Add("complete");
@@ -58,7 +58,7 @@ namespace IXVEVO.Interop.Tests
         public void AnalysingTheSamplePdfReportsItsPagesThenItsDataAnswers()
         {
             var (analyzer, events) = Analyze(Data("sample.pdf"));
-            Assert.Equal(new[] { "name sample.pdf", "format PDF", "pages 3", "end 0", "end 1", "end 2", "complete" }, events);
+            Assert.Equal(new[] { "name sample.pdf", "format PDF", "pages 3", "end 0", "end 1", "end 2", "ticket 1 True False", "complete" }, events);
 
             IDocumentDataManaged document = analyzer.GetDocumentData();
             Assert.Equal(-1, document.GetPermissions());
