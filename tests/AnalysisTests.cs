@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace IXVEVO.Interop.Tests
@@ -73,6 +74,15 @@ namespace IXVEVO.Interop.Tests
             analyzer.Dispose();
             AnalysisManager.Terminate();
             Assert.Throws<System.InvalidOperationException>(() => AnalysisManager.CreateAnalyzer(Data("sample.pdf")));
+        }
+
+        [Fact]
+        public void MetadataIsKeptPerPageAndRefusedForAPageOutsideTheDocument()
+        {
+            IDocumentDataManaged document = Analyze(Data("sample.pdf")).Item1.GetDocumentData();
+            Assert.True(document.SetMetadata("urn:x", "x", "title", new[] { System.Tuple.Create(-1, "Doc"), System.Tuple.Create(2, "Last") }));
+            Assert.False(document.SetMetadata("urn:x", "x", "title", new[] { System.Tuple.Create(3, "None") }));
+            Assert.Equal(new[] { "Doc", null, "Last" }, new[] { -1, 1, 2 }.Select(i => document.GetMetadata("urn:x", "title", i)));
         }
 
         [Fact]
