@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace IXVEVO.Interop.Tests
@@ -27,7 +28,7 @@ namespace IXVEVO.Interop.Tests
                 callback.OnDocumentName = n => events.Add("name " + n);
                 callback.OnDocumentFormat = f => events.Add("format " + f);
                 callback.OnPageCount = c => events.Add("pages " + c);
-                callback.OnJobTicket = t => events.Add("ticket");
+                callback.OnJobTicket = t => events.Add($"ticket {t.NumberOfDocuments()} {t.GetPage(t.GetDocument(0), 2) != null} {t.GetPage(t.GetDocument(0), 3) != null}");
                 callback.OnPageEnd = i => events.Add("end " + i);
                 callback.OnPageNotSupported = i => events.Add("unsupported " + i);
                 callback.OnAnalysisComplete = () => events.Add("complete");
@@ -58,7 +59,7 @@ namespace IXVEVO.Interop.Tests
         public void AnalysingTheSamplePdfReportsItsPagesThenItsDataAnswers()
         {
             var (analyzer, events) = Analyze(Data("sample.pdf"));
-            Assert.Equal(new[] { "name sample.pdf", "format PDF", "pages 3", "end 0", "end 1", "end 2", "complete" }, events);
+            Assert.Equal(new[] { "name sample.pdf", "format PDF", "pages 3", "end 0", "end 1", "end 2", "ticket 1 True False", "complete" }, events);
 
             IDocumentDataManaged document = analyzer.GetDocumentData();
             Assert.Equal(-1, document.GetPermissions());
@@ -73,6 +74,15 @@ namespace IXVEVO.Interop.Tests
             analyzer.Dispose();
             AnalysisManager.Terminate();
             Assert.Throws<System.InvalidOperationException>(() => AnalysisManager.CreateAnalyzer(Data("sample.pdf")));
+        }
+
+        [Fact]
+        public void MetadataIsKeptPerPageAndRefusedForAPageOutsideTheDocument()
+        {
+            IDocumentDataManaged document = Analyze(Data("sample.pdf")).Item1.GetDocumentData();
+            Assert.True(document.SetMetadata("urn:x", "x", "title", new[] { System.Tuple.Create(-1, "Doc"), System.Tuple.Create(2, "Last") }));
+            Assert.False(document.SetMetadata("urn:x", "x", "title", new[] { System.Tuple.Create(3, "None") }));
+            Assert.Equal(new[] { "Doc", null, "Last" }, new[] { -1, 1, 2 }.Select(i => document.GetMetadata("urn:x", "title", i)));
         }
 
         [Fact]

@@ -82,6 +82,7 @@ public unsafe struct IAnalyzer
         public string Path;
         public bool Busy, Canceled;
         public IDocumentData* Document;
+        public JobTicket.IJobTicket* JobTicket;
     }
 
     private State Self { get { fixed (IAnalyzer* self = &this) return NativeObject.State<State>(self); } }
@@ -109,7 +110,8 @@ public unsafe struct IAnalyzer
         s.Document = null;
         try
         {
-            IAnalysisCallback.AnalysisError error = Run(s, ticket, callback, run);
+            IAnalysisCallback.AnalysisError error;
+            fixed (IAnalyzer* self = &this) error = Run(self, s, ticket, callback, run);
             if (error != IAnalysisCallback.AnalysisError.ANALYSIS_NO_ERROR)
             {
                 IDocumentData.Destroy(s.Document);
@@ -120,7 +122,7 @@ public unsafe struct IAnalyzer
         finally { s.Busy = false; NativeObject.Destroy(run); }
     }
 
-    private static IAnalysisCallback.AnalysisError Run(State s, ISimpleAnalysisTicket* ticket, void* cb, IAnalysisTicket* run)
+    private static IAnalysisCallback.AnalysisError Run(IAnalyzer* self, State s, ISimpleAnalysisTicket* ticket, void* cb, IAnalysisTicket* run)
     {
         DocumentFile file;
         try { file = DocumentFile.Read(s.Path); }
@@ -148,7 +150,10 @@ public unsafe struct IAnalyzer
             Call(cb, page->HasFormatErrors() ? 7 : 4, run, page);
         }
         if (s.Canceled) return canceled;
-        // TODO(issue45): the ticket store's job ticket with one document of these pages, through slot 3.
+        // The ticket store's job ticket with one document of these pages; it stays the engine's.
+        s.JobTicket = JobTicket.IJobTicket.Create();
+        s.JobTicket->AddAnalysedDocument(self, s.Path, file.Pages.Select(p => p.Width).ToArray(), file.Pages.Select(p => p.Height).ToArray());
+        ((delegate* unmanaged[Cdecl]<IAnalysisTicket*, JobTicket.IJobTicket*, void>)NativeObject.Slot(cb, 3))(run, s.JobTicket);
         if (s.Canceled) return canceled;
         Call(cb, 5, run);
         return IAnalysisCallback.AnalysisError.ANALYSIS_NO_ERROR;
