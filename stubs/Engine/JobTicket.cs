@@ -316,7 +316,7 @@ namespace JobTicket
         /// </summary>
         public IDocumentTicket* AddAnalysedDocument(IAnalyzer* analyzer, string path, double[] pageWidths, double[] pageHeights)
         {
-            lock (analysed) analysed[(IntPtr)analyzer] = (path, pageWidths, pageHeights);
+            if (analyzer != null) lock (analysed) analysed[(IntPtr)analyzer] = (path, pageWidths, pageHeights);
             var document = new DocumentState { Index = S.Documents.Count, Path = path };
             var documentUM = NativeObject.Create<IDocumentTicket>(document);
             for (int i = 0; i < pageWidths.Length; i++)
