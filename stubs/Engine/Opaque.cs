@@ -480,11 +480,6 @@ namespace JobTicket
 namespace LayoutManager_2_0
 {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ILayoutManager
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     public unsafe struct IRollSelector
     {
         private long storage;
@@ -536,16 +531,6 @@ namespace LayoutManager_2_0
         ALIGN_TOP,
         ALIGN_BOTTOM,
         NO_V_ALIGNMENT
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ILayoutCalculator
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct INestingCalculator
-    {
-        private long storage;
     }
 }
 
