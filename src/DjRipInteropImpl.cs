@@ -19,7 +19,66 @@ namespace IXVEVO.Interop
         public InkSlotCallback()
         {
             #region Constructor-Implementation
+            unsafe {
+                InkSlotMarshallCallback slotStatusMarshall = this.SlotStatusMarshall;
+                this.onSlotStatusMarshallGCHandle = GCHandle.Alloc(slotStatusMarshall);
+                this.m_slotStatusCallbackUM = (InkSlotStatusCallbackII*)NewHolder(slotStatusMarshall);
+                InkSlotMarshallCallback slotLevelMarshall = this.SlotLevelMarshall;
+                this.onInkSlotLevelMarshallGCHandle = GCHandle.Alloc(slotLevelMarshall);
+                this.m_inkSlotLevelCallbackUM = (InkSlotLevelCallbackII*)NewHolder(slotLevelMarshall);
+                InkGroupSlotMarshallCallback groupStatusMarshall = this.GroupSlotStatusMarshall;
+                this.onGroupSlotStatusMarshallGCHandle = GCHandle.Alloc(groupStatusMarshall);
+                this.m_groupSlotStatusCallbackUM = (InkGroupSlotStatusCallbackII*)NewHolder(groupStatusMarshall);
+                InkGroupSlotMarshallCallback groupLevelMarshall = this.GroupSlotLevelMarshall;
+                this.onInkGroupSlotLevelMarshallGCHandle = GCHandle.Alloc(groupLevelMarshall);
+                this.m_inkGroupSlotLevelCallbackUM = (InkGroupSlotLevelCallbackII*)NewHolder(groupLevelMarshall);
+            }
             #endregion
+        }
+
+        /// <summary>
+        /// Each change the printer reports reaches the matching delegate; a null delegate ignores it.
+        /// </summary>
+        public InkSlotCallback(OnSlotStatusChangeCallback slotStatusChanged,
+            OnInkSlotLevelChangeCallback slotLevelChanged,
+            OnGroupSlotStatusChangeCallback groupStatusChanged,
+            OnInkGroupSlotLevelChangeCallback groupLevelChanged) : this()
+        {
+            this.onSlotStatusChangeCallback = slotStatusChanged;
+            this.onInkSlotLevelChangeCallback = slotLevelChanged;
+            this.onGroupSlotStatusChangeCallback = groupStatusChanged;
+            this.onInkGroupSlotLevelChangeCallback = groupLevelChanged;
+        }
+
+        /// <summary>
+        /// A 16-byte holder: 8 bytes, then the marshall delegate's Cdecl pointer.
+        /// </summary>
+        private static unsafe void* NewHolder(Delegate marshall)
+        {
+            IntPtr* holder = (IntPtr*)Marshal.AllocHGlobal(16);
+            holder[0] = IntPtr.Zero;
+            holder[1] = Marshal.GetFunctionPointerForDelegate(marshall);
+            return holder;
+        }
+
+        internal void SlotStatusMarshall(int groupIndex, int slotIndex, int status)
+        {
+            this.onSlotStatusChangeCallback?.Invoke(groupIndex, slotIndex, (InkSupplyStatus)status);
+        }
+
+        internal void SlotLevelMarshall(int groupIndex, int slotIndex, int level)
+        {
+            this.onInkSlotLevelChangeCallback?.Invoke(groupIndex, slotIndex, level);
+        }
+
+        internal void GroupSlotStatusMarshall(int groupIndex, int status)
+        {
+            this.onGroupSlotStatusChangeCallback?.Invoke(groupIndex, (InkSupplyStatus)status);
+        }
+
+        internal void GroupSlotLevelMarshall(int groupIndex, int level)
+        {
+            this.onInkGroupSlotLevelChangeCallback?.Invoke(groupIndex, level);
         }
 
         // ——— Standard destructor ———
@@ -94,6 +153,19 @@ namespace IXVEVO.Interop
             this.onInkSlotLevelMarshallGCHandle.Free();
             this.onGroupSlotStatusMarshallGCHandle.Free();
             this.onInkGroupSlotLevelMarshallGCHandle.Free();
+            FreeHolders();
+        }
+
+        private unsafe void FreeHolders()
+        {
+            Marshal.FreeHGlobal((IntPtr)this.m_slotStatusCallbackUM);
+            Marshal.FreeHGlobal((IntPtr)this.m_inkSlotLevelCallbackUM);
+            Marshal.FreeHGlobal((IntPtr)this.m_groupSlotStatusCallbackUM);
+            Marshal.FreeHGlobal((IntPtr)this.m_inkGroupSlotLevelCallbackUM);
+            this.m_slotStatusCallbackUM = null;
+            this.m_inkSlotLevelCallbackUM = null;
+            this.m_groupSlotStatusCallbackUM = null;
+            this.m_inkGroupSlotLevelCallbackUM = null;
         }
     } // CLASS END
 
@@ -116,6 +188,10 @@ namespace IXVEVO.Interop
             if (existingConnection != null && existingConnection.Device != null && inkSlotCallback != null) {
                 this.m_device = existingConnection.Device;
                 this.m_inkSlotCallback = inkSlotCallback;
+                this.m_inkSystemStatus = this.m_device->GetInkSystemStatus();
+                this.m_inkSystemStatus->AddCallbacks(inkSlotCallback.RetrieveStatusCallbackUM(),
+                    inkSlotCallback.RetrieveLevelCallbackUM(), inkSlotCallback.RetrieveGroupStatusCallbackUM(),
+                    inkSlotCallback.RetrieveGroupLevelCallbackUM());
             }
         }
 
@@ -127,6 +203,24 @@ namespace IXVEVO.Interop
             #endregion
         }
         #endregion
+
+        /// <summary>
+        /// The printer's ink groups with their slots, listed on first read; null when not connected.
+        /// Their status and level are read from the printer on each access.
+        /// </summary>
+        public virtual unsafe Collection<InkGroupSlotSystem> InkGroupSlots
+        {
+            get
+            {
+                if (this.m_cachedGroupInkSlots == null && this.IsConnected()) {
+                    this.m_cachedGroupInkSlots = new Collection<InkGroupSlotSystem>();
+                    for (int i = 0; i < this.m_inkSystemStatus->GetGroupCount(); i++) {
+                        this.m_cachedGroupInkSlots.Add(new InkGroupSlotSystem(this.m_inkSystemStatus->GetGroup(i)));
+                    }
+                }
+                return this.m_cachedGroupInkSlots;
+            }
+        }
 
         /// <summary>
         /// Tears down the cache from the inside out: each slot first, then each group's slot

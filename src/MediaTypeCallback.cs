@@ -13,9 +13,33 @@ namespace IXVEVO.Interop
         internal unsafe MediaTypesCallbackII* m_mediaTypeCallbackUM;
         internal OnMediaTypeStatusChangeCallback onMediaTypeStatusChangeCallback;
         internal GCHandle onInputDeviceMarshallGCHandle;
+
+        /// <summary>
+        /// Tells the callback each change of the printer's media lists, once a MediaTypesMN has it.
+        /// </summary>
+        public unsafe MediaTypeCallback(OnMediaTypeStatusChangeCallback callback)
+        {
+            onMediaTypeStatusChangeCallback = callback;
+            MediaTypesMarshallCallback marshall = MediaTypesMarshall;
+            onInputDeviceMarshallGCHandle = GCHandle.Alloc(marshall);
+            m_mediaTypeCallbackUM = (MediaTypesCallbackII*)Marshal.AllocHGlobal(sizeof(MediaTypesCallbackII));
+            *(long*)m_mediaTypeCallbackUM = 0;
+            *(IntPtr*)((byte*)m_mediaTypeCallbackUM + 8) = Marshal.GetFunctionPointerForDelegate(marshall);
+        }
+
+        internal void MediaTypesMarshall()
+        {
+            onMediaTypeStatusChangeCallback();
+        }
         public virtual unsafe MediaTypesCallbackII* RetrieveCallbackUM()
         {
             return m_mediaTypeCallbackUM;
+        }
+
+        private unsafe void FreeHolder()
+        {
+            Marshal.FreeHGlobal((IntPtr)m_mediaTypeCallbackUM);
+            m_mediaTypeCallbackUM = null;
         }
 
         private void DisposeManaged()
@@ -31,6 +55,7 @@ namespace IXVEVO.Interop
             if (disposing)
             {
                 onInputDeviceMarshallGCHandle.Free();
+                FreeHolder();
             }
         }
 

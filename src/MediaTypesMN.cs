@@ -36,6 +36,10 @@ namespace IXVEVO.Interop
                 m_language = language;
 
                 this.m_isDemoPrinter = !string.IsNullOrEmpty(existingConnection.Address) && existingConnection.Address.StartsWith("fake://", StringComparison.CurrentCultureIgnoreCase);
+
+                m_paperListStatus = m_device->GetPaperListStatus();
+
+                m_paperListStatus->AddCallback(mediaTypeCallback.RetrieveCallbackUM());
             }
         }
 

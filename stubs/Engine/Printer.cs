@@ -273,9 +273,8 @@ public unsafe struct IPaperListStatus
     private void Changed()
     {
         Self.Revision++;
-        fixed (IPaperListStatus* self = &this)
-            foreach (IntPtr f in Self.Callbacks)
-                ((delegate* unmanaged[Cdecl]<IPaperListStatus*, void>)f)(self);
+        foreach (IntPtr f in Self.Callbacks)
+            ((delegate* unmanaged[Cdecl]<void>)f)();
     }
 
     internal void Release()
