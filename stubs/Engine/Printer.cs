@@ -18,7 +18,6 @@ public unsafe struct IPrinter
 
         private sealed class State
         {
-            public string Address;
             public IIdentification* Identification;
             public IInkSystemStatus* Ink;
             public IPaperListStatus* Papers;
@@ -32,7 +31,6 @@ public unsafe struct IPrinter
             if (address == null || !address.StartsWith("fake://", StringComparison.OrdinalIgnoreCase))
                 return null;
             return NativeObject.Create<Printer>(new State {
-                Address = address,
                 Identification = NativeObject.Create<IIdentification>(new IIdentification.State()),
                 Ink = NativeObject.Create<IInkSystemStatus>(new IInkSystemStatus.State()),
                 Papers = NativeObject.Create<IPaperListStatus>(new IPaperListStatus.State()),
@@ -41,7 +39,6 @@ public unsafe struct IPrinter
 
         private State Self { get { fixed (Printer* self = &this) return NativeObject.State<State>(self); } }
 
-        public string GetAddress() { return Self.Address; }
         public IIdentification* GetIdentification() { return Self.Identification; }
         public IInkSystemStatus* GetInkSystemStatus() { return Self.Ink; }
         public IPaperListStatus* GetPaperListStatus() { return Self.Papers; }
