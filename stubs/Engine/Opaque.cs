@@ -102,225 +102,6 @@ namespace JobManager
 
 namespace JobTicket
 {
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ITicketSettings
-    {
-        private long storage;
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct BooleanPlusDefault
-        {
-            private long storage;
-
-            public enum type
-            {
-                FALSE,
-                TRUE,
-                DEFAULT
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct MediaDestination
-        {
-            private long storage;
-
-            public enum type
-            {
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct SetResult
-        {
-            private long storage;
-
-            public enum type
-            {
-                KEY_NOT_FOUND,
-                VALUE_INVALID,
-                PASSED,
-                NO_CHANGE
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct JobSource
-        {
-            private long storage;
-
-            public enum type
-            {
-                USER_WEB,
-                USER_IO,
-                SCANNER,
-                INTERNAL,
-                SCANNER_BUILT_IN,
-                CLOUD,
-                IPP,
-                USB,
-                MAIL,
-                APPLICATION
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct RenderingResolution
-        {
-            private long storage;
-
-            public enum type
-            {
-                _150DPI,
-                _200DPI,
-                _300DPI,
-                _400DPI,
-                _600DPI,
-                _1200DPI
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct Rotation
-        {
-            private long storage;
-
-            public enum type
-            {
-                _0,
-                _90,
-                _180,
-                _270
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct PrintQuality
-        {
-            private long storage;
-
-            public enum type
-            {
-                FAST,
-                NORMAL,
-                BEST
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct RenderMode
-        {
-            private long storage;
-
-            public enum type
-            {
-                COLOR,
-                GRAYSCALE,
-                TRUEGRAY,
-                BLACKANDWHITE
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct RasterizationMode
-        {
-            private long storage;
-
-            public enum type
-            {
-                DISABLED,
-                AUTOMATIC,
-                SELECTIVE,
-                FORCED
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct MediaSource
-        {
-            private long storage;
-
-            public enum type
-            {
-                AUTO,
-                MANUAL_FEED,
-                ROLL,
-                ROLL_1,
-                ROLL_2,
-                ROLL_3,
-                ROLL_4,
-                ROLL_5,
-                ROLL_6
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct RenderIntent
-        {
-            private long storage;
-
-            public enum type
-            {
-                PERCEPTUAL,
-                RELATIVE_COLORIMETRIC,
-                SATURATION,
-                ABSOLUTE_COLORIMETRIC
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct FoldingStyle
-        {
-            private long storage;
-
-            public enum type
-            {
-                F12,
-                F25
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct ColorSpace
-        {
-            private long storage;
-
-            public enum type
-            {
-                SRGB,
-                DEVICE_CALIBRATED
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct CropMarks
-        {
-            private long storage;
-
-            public enum type
-            {
-                NONE,
-                HPCUT
-            }
-        }
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct RollSwitchPolicy
-        {
-            private long storage;
-
-            public enum type
-            {
-                MAXIMIZE,
-                LESS_REMAINING_PAPER
-            }
-        }
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IJobTicket
-    {
-        private long storage;
-    }
     public enum SurfaceStatus
     {
         NOT_STARTED = -1,
@@ -365,77 +146,7 @@ namespace JobTicket
         }
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentTicket
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IJobSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ILinkRipSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ILinkTicket
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPageTicket
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     public unsafe struct IPreviewSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPrintSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPrintTicket
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IRipSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IRipTicket
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ISurfacePrintSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ISurfaceRipSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ISurfaceTicket
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IWatermarkSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IWatermarkTicket
     {
         private long storage;
     }
@@ -806,18 +517,6 @@ public unsafe struct IAnalysisCallback
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IAnalysisManager
-{
-    private long storage;
-
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct SysFontAttrib
-    {
-        private long storage;
-    }
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IDocumentGenerator
 {
     private long storage;
@@ -878,12 +577,6 @@ public unsafe struct IAnalysisTicket
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IAnalyzer
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IAppConfig
 {
     private long storage;
@@ -891,18 +584,6 @@ public unsafe struct IAppConfig
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct ILog
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IPageData
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IThumbnail
 {
     private long storage;
 }
@@ -957,18 +638,6 @@ public unsafe struct IThumbnailCallback
         THUMBNAIL_FILENEEDSCERTIFICATE_ERROR,
         THUMBNAIL_OUTOFDISK_ERROR
     }
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IDocumentData
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct ISimpleAnalysisTicket
-{
-    private long storage;
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
