@@ -335,9 +335,10 @@ namespace JobManager
         internal JobResult Result = JobResult.NotStarted;
         internal IntPtr Callback;
         private JobStates m_stateBeforeHold;
-        private int m_surfaces, m_step;
+        private int m_surfaces, m_copies, m_step;
 
-        /// <summary>Each surface takes four steps: ripping, waiting to print, printing, done.</summary>
+        /// <summary>Each surface of each copy takes four steps: ripping, waiting to print, printing,
+        /// done.</summary>
         private static readonly JobStates[] s_jobStates =
             { JobStates.RENDERING, JobStates.WAITING_TO_PRINT, JobStates.PRINTING, JobStates.PRINTING };
         private static readonly JobTicket.SurfaceStatus[] s_surfaceStates =
@@ -365,7 +366,11 @@ namespace JobManager
 
         internal void Begin()
         {
-            m_surfaces = SurfaceCount(Ticket);
+            // The surfaces are those of the ticket's RIP process; the copies its job settings' JobCopies.
+            JobTicket.IRipTicket* rip = Ticket->GetRipTicket();
+            m_surfaces = rip == null ? 0 : rip->GetNumberOfSurfaces();
+            object copies = Ticket->GetSettings()->Get("JobCopies");
+            m_copies = copies == null ? 1 : (int)copies;
             m_step = 0;
             Result = JobResult.NotStarted;
             SetState(JobStates.WAITING_TO_RENDER);
@@ -390,8 +395,8 @@ namespace JobManager
             if (state == JobStates.CANCELED)
             {
                 SetState(JobStates.CANCELING);
-                if (m_step % 4 != 0 && m_step < 4 * m_surfaces)
-                    SurfaceChanged(m_step / 4, JobTicket.SurfaceStatus.CANCELED);
+                if (m_step % 4 != 0)
+                    SurfaceChanged(m_step / 4 % m_surfaces, JobTicket.SurfaceStatus.CANCELED);
             }
             Hold = HoldReason.NONE;
             Result = result;
@@ -403,29 +408,29 @@ namespace JobManager
         /// <summary>One step of the run: the next state of the current surface, or the end.</summary>
         internal void Step()
         {
-            if (m_step == 4 * m_surfaces)
+            int steps = 4 * m_surfaces * m_copies;
+            if (m_step == steps)
             {
                 End(JobStates.PRINTED, JobResult.Success);
                 return;
             }
-            int surface = m_step / 4, phase = m_step % 4;
+            int surface = m_step / 4 % m_surfaces, copy = m_step / 4 / m_surfaces, phase = m_step % 4;
             m_step++;
+            // A callback may have held or ended the job; what follows is then not reported.
             SetState(s_jobStates[phase]);
-            SurfaceChanged(surface, s_surfaceStates[phase]);
-            if (Callback != IntPtr.Zero)
+            if (Running)
+                SurfaceChanged(surface, s_surfaceStates[phase]);
+            if (Running && Callback != IntPtr.Zero)
             {
+                // Last page: the surfaces of the current copy printed so far; last copy: the
+                // copies printed in full.
                 int printed = phase == 3 ? surface + 1 : surface;
+                if (printed == m_surfaces)
+                    copy++;
                 ((delegate* unmanaged[Cdecl]<JobTicket.SurfaceStatus, ulong, double, double, uint, uint, void>)NativeObject.Slot((void*)Callback, 1))(
-                    s_surfaceStates[phase], 0, 100.0 * m_step / (4 * m_surfaces + 1),
-                    (4 * m_surfaces + 1 - m_step) * JobManagerState.StepMilliseconds / 1000.0,
-                    (uint)printed, printed == m_surfaces ? 1u : 0u);
+                    s_surfaceStates[phase], 0, 100.0 * m_step / (steps + 1),
+                    (steps + 1 - m_step) * JobManagerState.StepMilliseconds / 1000.0, (uint)printed, (uint)copy);
             }
-        }
-
-        // Until the ticket store's stand-in is in, a ticket counts as one surface.
-        private static int SurfaceCount(JobTicket.IJobTicket* ticket)
-        {
-            return 1;
         }
 
         private void SurfaceChanged(int surface, JobTicket.SurfaceStatus status)
