@@ -30,7 +30,9 @@ namespace IXVEVO.Interop
         internal unsafe void JobQueueSnapshotMarshall(JobManager.IJobQueue.Status status, int* jobIds, int count)
         {
             int[] ids = new int[count];
-            Marshal.Copy((IntPtr)jobIds, ids, 0, count);
+            // An empty queue may come with a null array, so no Marshal.Copy here.
+            for (int i = 0; i < count; i++)
+                ids[i] = jobIds[i];
             m_jobQueueSnapshotCallback(Module1.GetJobQueueStatus(status), ids);
         }
     }
