@@ -82,6 +82,8 @@ namespace IXVEVO.Interop.Tests
             run.Do(JobManagerOperation.Hold);
             Assert.Equal(JobStatus.OnHold, run.Job.GetStatus());
             Assert.Equal(HoldReason.HoldUser, run.Job.GetHoldReason());
+            PrintingJobManager.GetJobQueue().GetJobQueue(out JobQueueStatus whileHeld, out _);
+            Assert.Equal(JobQueueStatus.Paused, whileHeld);
             run.Do(JobManagerOperation.Resume);
             Assert.Equal(JobStatus.WaitingForDisk, run.Job.GetStatus());
             run.Do(JobManagerOperation.Delete);

@@ -222,10 +222,10 @@ namespace JobManager
 
         internal IJob* CreateJob(JobTicket.IJobTicket* ticket)
         {
-            JobState job = new JobState(this, ++m_lastId, ticket);
+            JobState job;
             lock (this)
             {
-                Jobs.Add(job);
+                Jobs.Add(job = new JobState(this, ++m_lastId, ticket));
                 Changed(IJobQueue.ChangeType.JobAdded, job.Id);
             }
             return NativeObject.Create<IJob>(job);
