@@ -12,6 +12,7 @@ namespace IXVEVO.Interop.Example
             Console.WriteLine("IXVEVO.Interop example");
             Printer.Run();
             IAnalyzerManaged analyzer = Analysis.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
+            Layout.Run();
             return 0;
         }
     }

@@ -638,6 +638,12 @@ namespace IXVEVO.Interop
         internal bool m_avoidClipping;
         internal bool m_avoidClippingAddsMinimumRequiredMargin;
         internal bool m_nestInSingleSurface;
+        /// <summary>
+        /// The generic property store. As with the typed values, a lock is only recorded: it does
+        /// not block a later SetProperty.
+        /// </summary>
+        internal Dictionary<string, string> m_properties = new Dictionary<string, string>();
+        internal HashSet<string> m_lockedProperties = new HashSet<string>();
 
         #region Standard-Implementations
         #endregion
@@ -1094,32 +1100,36 @@ namespace IXVEVO.Interop
             // check.
             if (keyMN == null) throw new ArgumentNullException("keyMN");
             if (valueMN == null) throw new ArgumentNullException("valueMN");
+            m_properties[keyMN] = valueMN;
         }
 
         public virtual string GetPropertyAsString(string keyMN)
         {
             // A null key throws ArgumentNullException, the same rule as in SetProperty.
             if (keyMN == null) throw new ArgumentNullException("keyMN");
-            return string.Empty;
+            // An unknown key reads as the empty string.
+            string valueMN;
+            return m_properties.TryGetValue(keyMN, out valueMN) ? valueMN : string.Empty;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool IsPropertyDefined(string keyMN)
         {
             if (keyMN == null) throw new ArgumentNullException("keyMN");
-            return false;
+            return m_properties.ContainsKey(keyMN);
         }
         public virtual void LockProperty(
             string keyMN)
         {
             if (keyMN == null) throw new ArgumentNullException("keyMN");
+            m_lockedProperties.Add(keyMN);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool IsPropertyLocked(string keyMN)
         {
             if (keyMN == null) throw new ArgumentNullException("keyMN");
-            return false;
+            return m_lockedProperties.Contains(keyMN);
         }
 
         #region Destructor

@@ -81,7 +81,7 @@ namespace LayoutManager_2_0
     public unsafe struct ILayoutManager
     {
         /// <summary>Width of the cut line; the calculators leave this gap between placed links.</summary>
-        public const double DefaultCutlineWidth = 2.0;
+        private const double DefaultCutlineWidth = 2.0;
 
         private double m_cutlineWidth;
 
@@ -214,17 +214,20 @@ namespace LayoutManager_2_0
         /// <summary>Places the link on the sheet, or on a new one when it does not fit; returns the sheet used.</summary>
         private Sheet Place(Link link, Sheet sheet, Surface pattern)
         {
-            if (sheet == null || !Fits(link, sheet))
+            bool fits = sheet != null && Fits(link, sheet);
+            SurfaceTemplate template = fits ? null
+                : m_templates.FirstOrDefault(t => Fits(link, Area(pattern, t.MaximumWidth, t.MaximumHeight)));
+            // A link that fits nowhere stays on an empty surface, clipped to its margins.
+            if (sheet == null || (!fits && (sheet.Surface.Links.Count > 0 || template != null)))
             {
-                Surface surface = pattern.CopyWithoutLinks();
-                surface.SurfaceId = ++m_lastId;
-                SurfaceTemplate template = m_templates.FirstOrDefault(t => Fits(link, Area(surface, t.MaximumWidth, t.MaximumHeight)))
-                    ?? m_templates.FirstOrDefault();
+                template = template ?? m_templates.FirstOrDefault();
                 if (template == null && !(pattern.WidthDefined && pattern.HeightDefined))
                 {
                     // Nothing to open a surface from: the link is left out.
                     return sheet;
                 }
+                Surface surface = pattern.CopyWithoutLinks();
+                surface.SurfaceId = ++m_lastId;
                 sheet = Open(surface, template, true);
             }
             double[] area = Area(sheet.Surface, sheet.Surface.Box.Width, sheet.Surface.Box.Height);
