@@ -86,6 +86,54 @@ namespace IXVEVO.Interop.Tests
         }
 
         [Fact]
+        public void InkGroupsAndSlotsAreReadAndEachChangeIsTold()
+        {
+            using (var connection = new PrinterConnectionMN("fake://demo"))
+            {
+                IInkSystemStatus.ISlotGroup* head = connection.Device->GetInkSystemStatus()->AddGroup("Head 1");
+                IInkSystemStatus.ISlot* cyan = head->AddSlot("C");
+                head->AddSlot("M");
+                var told = new List<string>();
+                using (var callback = new InkSlotCallback((g, s, status) => told.Add($"slot {g}.{s} {status}"),
+                    (g, s, level) => told.Add($"slot {g}.{s} {level}%"),
+                    (g, status) => told.Add($"group {g} {status}"),
+                    (g, level) => told.Add($"group {g} {level}%")))
+                using (var ink = new InkSystemMN(connection, callback))
+                {
+                    cyan->SetLevel(40);
+                    cyan->SetStatus((int)InkSupplyStatus.LowLevel);
+                    head->SetLevel(55);
+                    head->SetStatus((int)InkSupplyStatus.Warning);
+
+                    Assert.True(ink.IsConnected());
+                    Assert.Equal(new[] { "slot 0.0 40%", "slot 0.0 LowLevel", "group 0 55%", "group 0 Warning" }, told);
+                    InkGroupSlotSystem group = Assert.Single(ink.InkGroupSlots);
+                    Assert.Equal(("Head 1", 55, InkSupplyStatus.Warning), (group.Name, group.Level, group.Status));
+                    Assert.Equal(new[] { "C", "M" }, new[] { group.SlotCollection[0].Name, group.SlotCollection[1].Name });
+                    Assert.Equal((40, InkSupplyStatus.LowLevel), (group.SlotCollection[0].Level, group.SlotCollection[0].Status));
+                }
+            }
+        }
+
+        [Fact]
+        public void InkCallbackWithoutDelegatesIgnoresChanges_AndASecondDisposeThrows()
+        {
+            using (var connection = new PrinterConnectionMN("fake://demo"))
+            {
+                IInkSystemStatus.ISlotGroup* head = connection.Device->GetInkSystemStatus()->AddGroup("Head 1");
+                var callback = new InkSlotCallback();
+                using (var ink = new InkSystemMN(connection, callback))
+                {
+                    head->AddSlot("K")->SetLevel(3);
+                    head->SetStatus((int)InkSupplyStatus.Empty);
+                    Assert.Equal(3, ink.InkGroupSlots[0].SlotCollection[0].Level);
+                }
+                callback.Dispose();
+                Assert.Throws<InvalidOperationException>(() => callback.Dispose());
+            }
+        }
+
+        [Fact]
         public void MediaTypesAndCategoriesAreReadAndToldWhenTheListChanges()
         {
             using (var connection = new PrinterConnectionMN("fake://demo"))
@@ -132,7 +180,11 @@ namespace IXVEVO.Interop.Tests
             using (var callback = new MediaTypeCallback(() => { }))
             using (var media = new MediaTypesMN(connection, callback, "en"))
             using (var printer = new PrinterMN(connection, null))
+            using (var inkCallback = new InkSlotCallback())
+            using (var ink = new InkSystemMN(connection, inkCallback))
             {
+                Assert.False(ink.IsConnected());
+                Assert.Null(ink.InkGroupSlots);
                 Assert.False(connection.IsConnected());
                 Assert.False(media.IsConnected());
                 Assert.Null(media.MediaTypes);
