@@ -19,7 +19,7 @@ namespace IXVEVO.Interop.Example
                 callback.OnDocumentName = name => Console.WriteLine("Document: " + name);
                 callback.OnDocumentFormat = format => Console.WriteLine("Format: " + format);
                 callback.OnPageCount = count => Console.WriteLine("Pages: " + (pageCount = count));
-                callback.OnJobTicket = jobTicket => Console.WriteLine("Job ticket: {0} document(s)", jobTicket.NumberOfDocuments());
+                callback.OnJobTicket = jobTicket => { Console.WriteLine("Job ticket: {0} document(s)", jobTicket.NumberOfDocuments()); JobTickets.Keep(jobTicket); };
                 callback.OnPageEnd = index => Console.WriteLine("Page analysed: " + index);
                 callback.OnAnalysisComplete = () => Console.WriteLine("Analysis complete");
                 callback.OnAnalysisError = error => Console.WriteLine("Analysis error: " + error);

@@ -11,6 +11,7 @@ namespace IXVEVO.Interop.Example
         {
             Console.WriteLine("IXVEVO.Interop example");
             IAnalyzerManaged analyzer = Analysis.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
+            IPrintingJobTicket jobTicket = JobTickets.Run();
             return 0;
         }
     }
