@@ -913,6 +913,62 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal unsafe static extern void ReleaseObjectHandleBase(Native.ObjectHandleBase* p0);
 
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void DestroyTreeHead(Native.TreeMapHead* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ReleaseTreeHead(Native.TreeMapHead* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void DestroyListIterator(Native.ListIterator* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ReleaseListIterator(Native.ListIterator* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void DeleteNodeHeader(Native.NodeHeader* p0, uint p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void DeleteNodePointer(Native.NodePointer* p0, uint p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void ReleasePrinterEntry(Native.PairEntry* p0, [MarshalAs(UnmanagedType.U1)] bool p1, ulong p2);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void* InsertMapEntry(Native.MapTree* p0, Native.PairEntry* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void* InsertTreeEntry(Native.TreeMap* p0, Native.PairEntry* p1);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void FreeJobBlock(Native.FixedBlock09* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void FreeSpoolBlock(Native.FixedBlock12* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void FreePrintBlock(Native.FixedBlock14* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void FreeQueueBlock(Native.FixedBlock13* p0);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	internal unsafe static extern void FreeFormBlock(Native.FixedBlock15* p0);
+
 	/// <summary>
 	/// This takes only an address returned by MapViewOfFile. A nonzero result means success.
 	/// </summary>

@@ -809,20 +809,6 @@ namespace Viewing
     }
 }
 
-namespace WinspoolerAgent
-{
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPrinterAgentCallback
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct PrinterCapabilities
-    {
-        private long storage;
-    }
-}
-
 namespace djRipConfig
 {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
@@ -1082,14 +1068,3 @@ public unsafe struct IThumbnailCreationTicket
     private long storage;
 }
 
-namespace IXVEVO
-{
-    namespace Native
-    {
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct AgentCallbackAdapter
-        {
-            private long storage;
-        }
-    }
-}
