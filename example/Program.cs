@@ -10,6 +10,7 @@ namespace IXVEVO.Interop.Example
         private static int Main(string[] args)
         {
             Console.WriteLine("IXVEVO.Interop example");
+            SpoolerPrinter.Run();
             return 0;
         }
     }
