@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Printing;
 using System.Windows;
 using IXVEVO.Interop.WinspoolerAgent;
@@ -72,6 +71,12 @@ namespace IXVEVO.Interop.Tests
                 Assert.Equal(0, raised);
                 Assert.Empty(recorder.Calls);
             }
+        }
+
+        [Fact]
+        public void OpeningAPrinterTheAgentDoesNotKnowThrows()
+        {
+            Assert.Throws<System.ArgumentException>(() => new Printer("Nowhere", new Recorder()));
         }
 
         [Fact]
