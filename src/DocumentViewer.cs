@@ -50,6 +50,57 @@ namespace IXVEVO.Interop
             return this.m_documentViewerUM;
         }
 
+        public virtual unsafe ViewerResultMN CreatePageViewer(PageData pageDataMN)
+        {
+            Viewing.IPageViewer* pageViewerUM;
+            ViewerResult resultUM = m_documentViewerUM->CreatePageViewer(pageDataMN.RetrievePageDataUM(), &pageViewerUM);
+            return this.KeepPageViewer(resultUM, pageViewerUM);
+        }
+
+        public virtual unsafe ViewerResultMN CreatePageViewer(uint pageIndex)
+        {
+            Viewing.IPageViewer* pageViewerUM;
+            ViewerResult resultUM = m_documentViewerUM->CreatePageViewer(pageIndex, &pageViewerUM);
+            return this.KeepPageViewer(resultUM, pageViewerUM);
+        }
+
+        public virtual unsafe ViewerResultMN CreateBoxViewer(PageData pageDataMN, bool remoteRenderingEnabled)
+        {
+            Viewing.IBoxViewer* boxViewerUM;
+            ViewerResult resultUM = m_documentViewerUM->CreateBoxViewer(pageDataMN.RetrievePageDataUM(), remoteRenderingEnabled, &boxViewerUM);
+            return this.KeepBoxViewer(resultUM, boxViewerUM);
+        }
+
+        public virtual unsafe ViewerResultMN CreateBoxViewer(uint pageIndex, bool remoteRenderingEnabled)
+        {
+            Viewing.IBoxViewer* boxViewerUM;
+            ViewerResult resultUM = m_documentViewerUM->CreateBoxViewer(pageIndex, remoteRenderingEnabled, &boxViewerUM);
+            return this.KeepBoxViewer(resultUM, boxViewerUM);
+        }
+
+        /// <summary>
+        /// A viewer the native side made replaces the one held; on an error the held one stays.
+        /// </summary>
+        private unsafe ViewerResultMN KeepPageViewer(ViewerResult resultUM, Viewing.IPageViewer* pageViewerUM)
+        {
+            if (pageViewerUM != null)
+            {
+                m_pageViewerMN = new PageViewer();
+                m_pageViewerMN.m_pageViewerUM = pageViewerUM;
+            }
+            return Module1.ConvertViewerResult(resultUM);
+        }
+
+        private unsafe ViewerResultMN KeepBoxViewer(ViewerResult resultUM, Viewing.IBoxViewer* boxViewerUM)
+        {
+            if (boxViewerUM != null)
+            {
+                m_boxViewerMN = new BoxViewer();
+                m_boxViewerMN.m_boxViewerUM = boxViewerUM;
+            }
+            return Module1.ConvertViewerResult(resultUM);
+        }
+
         public virtual IPageViewerManaged PageViewerMN
         {
             get { return this.m_pageViewerMN; }

@@ -38,6 +38,31 @@ namespace IXVEVO.Interop
             IDocumentViewerManager.DestroyAllInstances(forceDestroy: true);
         }
 
+        /// <summary>
+        /// Opens a viewer on an analysed document with the instance made by
+        /// InitDocumentViewerManager.
+        /// </summary>
+        public static unsafe DocumentViewer CreateDocumentViewer(IDocumentDataManaged documentDataMN)
+        {
+            DocumentViewer documentViewerMN = new DocumentViewer();
+            documentViewerMN.AssignDocumentViewerUM(
+                s_documentViewerManagerInstance->CreateDocumentViewer(documentDataMN.RetrieveDocumentDataUM()));
+            return documentViewerMN;
+        }
+
+        /// <summary>
+        /// Destroys the viewer's native side, with its page and box viewers; a viewer already
+        /// deleted is left as it is.
+        /// </summary>
+        public static unsafe void DeleteDocumentViewer(DocumentViewer documentViewerMN)
+        {
+            if (documentViewerMN.RetrieveDocumentViewerUM() != null)
+            {
+                s_documentViewerManagerInstance->DeleteDocumentViewer(documentViewerMN.RetrieveDocumentViewerUM());
+                documentViewerMN.AssignDocumentViewerUM(null);
+            }
+        }
+
         protected virtual void Dispose(bool disposing)
         {
         }

@@ -24,6 +24,18 @@ namespace IXVEVO.Interop
             m_boxViewerMN?.Dispose();
         }
 
+        public virtual unsafe IBoxViewerManaged CreateBoxViewer(bool remoteRenderingEnabled)
+        {
+            m_boxViewerMN = new BoxViewer();
+            m_boxViewerMN.m_boxViewerUM = m_pageViewerUM->CreateBoxViewer(remoteRenderingEnabled);
+            return m_boxViewerMN;
+        }
+
+        public virtual unsafe int GetPageIndex()
+        {
+            return m_pageViewerUM->GetPageIndex();
+        }
+
         protected virtual void Dispose(bool disposing)
         {
             if (disposing)

@@ -37,6 +37,39 @@ namespace IXVEVO.Interop
             this.m_previewSettingsUM = previewSettingsUM;
         }
 
+        public virtual unsafe SettingResult SetRenderMode(RenderMode renderModeMN)
+        {
+            return TicketSettings.CheckResultSettings(
+                m_previewSettingsUM->SetRenderMode(TicketSettings.MappingRenderMode(renderModeMN)));
+        }
+
+        public virtual unsafe RenderMode GetRenderMode()
+        {
+            return TicketSettings.MappingRenderMode(m_previewSettingsUM->GetRenderMode());
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual unsafe bool IsRenderModeDefined()
+        {
+            return m_previewSettingsUM->IsRenderModeDefined();
+        }
+
+        public virtual unsafe SettingResult SetOutputColorSpace(string outputProfileMN)
+        {
+            return TicketSettings.CheckResultSettings(m_previewSettingsUM->SetOutputColorSpace(outputProfileMN));
+        }
+
+        public virtual unsafe string GetOutputColorSpace()
+        {
+            return m_previewSettingsUM->GetOutputColorSpace();
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual unsafe bool IsOutputColorSpaceDefined()
+        {
+            return m_previewSettingsUM->IsOutputColorSpaceDefined();
+        }
+
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
         {
             if(disposing)

@@ -426,11 +426,6 @@ namespace JobTicket
         private long storage;
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPreviewSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     public unsafe struct IPrintSettings
     {
         private long storage;
@@ -787,26 +782,6 @@ namespace Viewing
         ViewerFailed,
         ViewerLastAnalysisError
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentViewerManager
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IBoxViewer
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentViewer
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPageViewer
-    {
-        private long storage;
-    }
 }
 
 namespace WinspoolerAgent
@@ -1026,12 +1001,6 @@ public unsafe struct MetricRectangle
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct PrinterRoot
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct VideoBufferII
 {
     private long storage;
 }
