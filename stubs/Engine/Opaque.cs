@@ -426,11 +426,6 @@ namespace JobTicket
         private long storage;
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPreviewSettings
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     public unsafe struct IPrintSettings
     {
         private long storage;
@@ -787,40 +782,6 @@ namespace Viewing
         ViewerFailed,
         ViewerLastAnalysisError
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentViewerManager
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IBoxViewer
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentViewer
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPageViewer
-    {
-        private long storage;
-    }
-}
-
-namespace WinspoolerAgent
-{
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPrinterAgentCallback
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct PrinterCapabilities
-    {
-        private long storage;
-    }
 }
 
 namespace djRipConfig
@@ -1031,12 +992,6 @@ public unsafe struct PrinterRoot
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct VideoBufferII
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IThumbnailCallback
 {
     private long storage;
@@ -1082,14 +1037,3 @@ public unsafe struct IThumbnailCreationTicket
     private long storage;
 }
 
-namespace IXVEVO
-{
-    namespace Native
-    {
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct AgentCallbackAdapter
-        {
-            private long storage;
-        }
-    }
-}
