@@ -181,11 +181,6 @@ namespace JobTicket
             COLOR_SPACE_GRAYSCALE
         }
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPreviewSettings
-    {
-        private long storage;
-    }
 }
 
 namespace LayoutManager_2_0
@@ -498,40 +493,10 @@ namespace Viewing
         ViewerFailed,
         ViewerLastAnalysisError
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentViewerManager
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IBoxViewer
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentViewer
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPageViewer
-    {
-        private long storage;
-    }
 }
 
 namespace WinspoolerAgent
 {
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPrinterAgentCallback
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct PrinterCapabilities
-    {
-        private long storage;
-    }
 }
 
 namespace djRipConfig
@@ -712,12 +677,6 @@ public unsafe struct PrinterRoot
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct VideoBufferII
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IThumbnailCallback
 {
     private long storage;
@@ -755,10 +714,5 @@ namespace IXVEVO
 {
     namespace Native
     {
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct AgentCallbackAdapter
-        {
-            private long storage;
-        }
     }
 }
