@@ -31,6 +31,8 @@ namespace IXVEVO.Interop.Tests
             ticket.AddLink(ticket.GetPage(again, 2), surface);
             ticket.AddMarkLink(ticket.AddWatermark(), surface);
             ticket.Uuid = "job-1";
+            surface.SetSurfaceMargins(10, 10, 5, 0);
+            surface.SetCropMarks(CropMarks.HpCutLines);
 
             Assert.Equal(2, ticket.NumberOfDocuments());
             Assert.Same(analyzer, again.GetDocumentAnalyzer());
@@ -42,6 +44,9 @@ namespace IXVEVO.Interop.Tests
             Assert.Null(ticket.GetMarkLink(surface, 0).RetrieveDocument());
             Assert.NotNull(ticket.GetMarkLink(surface, 0).Watermark);
             Assert.Equal("job-1", ticket.Uuid);
+            ISurfaceTicketManaged read = ticket.GetRipTicket().GetSurface(0);
+            Assert.Equal(CropMarks.HpCutLines, read.GetCropMarks());
+            Assert.Equal(new[] { 10.0, 5.0, 0.0 }, new[] { read.SurfaceMargins.BottomMargin, read.SurfaceMargins.LeftMargin, read.SurfaceMargins.RightMargin });
         }
 
         [Fact]
