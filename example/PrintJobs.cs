@@ -9,20 +9,8 @@ namespace IXVEVO.Interop.Example
     /// </summary>
     internal static class PrintJobs
     {
-        internal static unsafe void Run(string path)
+        internal static void Run(IPrintingJobTicket jobTicket)
         {
-            // The job ticket of the analysed document, with two surfaces of one page each. The
-            // callback's wrapper is disposed when it returns, so the native ticket is taken over.
-            IPrintingJobTicket jobTicket = null;
-            using (var analysisTicket = new AnalysisTicket())
-            using (var analysis = new AnalysisCallback())
-            {
-                analysis.OnJobTicket = t => { jobTicket = new PrintingJobTicket(); jobTicket.AssignJobTicketUM(t.RetrieveJobTicketUM()); };
-                AnalysisManager.CreateAnalyzer(path).Analyze(analysisTicket, analysis, false);
-            }
-            for (int page = 0; page < 2; page++)
-                jobTicket.AddLink(jobTicket.GetPage(jobTicket.GetDocument(0), page), jobTicket.AddSurface());
-
             var done = new ManualResetEventSlim();
             PrintingJobManager.GetInstance();
             IJobQueueMN queue = PrintingJobManager.GetJobQueue();

@@ -13,7 +13,9 @@ namespace IXVEVO.Interop.Example
             Printer.Run();
             IAnalyzerManaged analyzer = Analysis.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
             Layout.Run();
-            PrintJobs.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
+            IPrintingJobTicket jobTicket = JobTickets.Run();
+            PrintJobs.Run(jobTicket);
+            SpoolerPrinter.Run();
             return 0;
         }
     }

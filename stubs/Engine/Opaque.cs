@@ -145,11 +145,6 @@ namespace JobTicket
             COLOR_SPACE_GRAYSCALE
         }
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPreviewSettings
-    {
-        private long storage;
-    }
 }
 
 namespace LayoutManager_2_0
@@ -447,40 +442,10 @@ namespace Viewing
         ViewerFailed,
         ViewerLastAnalysisError
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentViewerManager
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IBoxViewer
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IDocumentViewer
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPageViewer
-    {
-        private long storage;
-    }
 }
 
 namespace WinspoolerAgent
 {
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPrinterAgentCallback
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct PrinterCapabilities
-    {
-        private long storage;
-    }
 }
 
 namespace djRipConfig
@@ -613,12 +578,6 @@ public unsafe struct PrinterRoot
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct VideoBufferII
-{
-    private long storage;
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IThumbnailCallback
 {
     private long storage;
@@ -650,10 +609,5 @@ namespace IXVEVO
 {
     namespace Native
     {
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct AgentCallbackAdapter
-        {
-            private long storage;
-        }
     }
 }
