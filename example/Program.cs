@@ -10,9 +10,11 @@ namespace IXVEVO.Interop.Example
         private static int Main(string[] args)
         {
             Console.WriteLine("IXVEVO.Interop example");
+            Printer.Run();
             IAnalyzerManaged analyzer = Analysis.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
             IPrintingJobTicket jobTicket = JobTickets.Run();
             SpoolerPrinter.Run();
+            Layout.Run();
             return 0;
         }
     }

@@ -15,7 +15,7 @@ namespace IXVEVO.Interop.Example
                 Name = "Demo spooler", MediaReady = new[] { "Roll 1" }, PaperSizes = new[] { (1u, "Letter", 8.5, 11.0) },
                 MinExtent = (1, 1), MaxExtent = (8.5, 11), SupportsColor = true, LandscapeRotationAngle = 90,
             });
-            using (var printer = new Printer("Demo spooler", null))
+            using (var printer = new IXVEVO.Interop.WinspoolerAgent.Printer("Demo spooler", null))
             {
                 printer.StatusChanged += (s, e) => Console.WriteLine("  status " + e.OriginalStatus + " -> " + e.NewStatus);
                 printer.NameChanged += (s, e) => Console.WriteLine("  name " + e.OriginalName + " -> " + e.NewName);

@@ -19,7 +19,66 @@ namespace IXVEVO.Interop
         public InkSlotCallback()
         {
             #region Constructor-Implementation
+            unsafe {
+                InkSlotMarshallCallback slotStatusMarshall = this.SlotStatusMarshall;
+                this.onSlotStatusMarshallGCHandle = GCHandle.Alloc(slotStatusMarshall);
+                this.m_slotStatusCallbackUM = (InkSlotStatusCallbackII*)NewHolder(slotStatusMarshall);
+                InkSlotMarshallCallback slotLevelMarshall = this.SlotLevelMarshall;
+                this.onInkSlotLevelMarshallGCHandle = GCHandle.Alloc(slotLevelMarshall);
+                this.m_inkSlotLevelCallbackUM = (InkSlotLevelCallbackII*)NewHolder(slotLevelMarshall);
+                InkGroupSlotMarshallCallback groupStatusMarshall = this.GroupSlotStatusMarshall;
+                this.onGroupSlotStatusMarshallGCHandle = GCHandle.Alloc(groupStatusMarshall);
+                this.m_groupSlotStatusCallbackUM = (InkGroupSlotStatusCallbackII*)NewHolder(groupStatusMarshall);
+                InkGroupSlotMarshallCallback groupLevelMarshall = this.GroupSlotLevelMarshall;
+                this.onInkGroupSlotLevelMarshallGCHandle = GCHandle.Alloc(groupLevelMarshall);
+                this.m_inkGroupSlotLevelCallbackUM = (InkGroupSlotLevelCallbackII*)NewHolder(groupLevelMarshall);
+            }
             #endregion
+        }
+
+        /// <summary>
+        /// Each change the printer reports reaches the matching delegate; a null delegate ignores it.
+        /// </summary>
+        public InkSlotCallback(OnSlotStatusChangeCallback slotStatusChanged,
+            OnInkSlotLevelChangeCallback slotLevelChanged,
+            OnGroupSlotStatusChangeCallback groupStatusChanged,
+            OnInkGroupSlotLevelChangeCallback groupLevelChanged) : this()
+        {
+            this.onSlotStatusChangeCallback = slotStatusChanged;
+            this.onInkSlotLevelChangeCallback = slotLevelChanged;
+            this.onGroupSlotStatusChangeCallback = groupStatusChanged;
+            this.onInkGroupSlotLevelChangeCallback = groupLevelChanged;
+        }
+
+        /// <summary>
+        /// A 16-byte holder: 8 bytes, then the marshall delegate's Cdecl pointer.
+        /// </summary>
+        private static unsafe void* NewHolder(Delegate marshall)
+        {
+            IntPtr* holder = (IntPtr*)Marshal.AllocHGlobal(16);
+            holder[0] = IntPtr.Zero;
+            holder[1] = Marshal.GetFunctionPointerForDelegate(marshall);
+            return holder;
+        }
+
+        internal void SlotStatusMarshall(int groupIndex, int slotIndex, int status)
+        {
+            this.onSlotStatusChangeCallback?.Invoke(groupIndex, slotIndex, (InkSupplyStatus)status);
+        }
+
+        internal void SlotLevelMarshall(int groupIndex, int slotIndex, int level)
+        {
+            this.onInkSlotLevelChangeCallback?.Invoke(groupIndex, slotIndex, level);
+        }
+
+        internal void GroupSlotStatusMarshall(int groupIndex, int status)
+        {
+            this.onGroupSlotStatusChangeCallback?.Invoke(groupIndex, (InkSupplyStatus)status);
+        }
+
+        internal void GroupSlotLevelMarshall(int groupIndex, int level)
+        {
+            this.onInkGroupSlotLevelChangeCallback?.Invoke(groupIndex, level);
         }
 
         // ——— Standard destructor ———
@@ -94,6 +153,19 @@ namespace IXVEVO.Interop
             this.onInkSlotLevelMarshallGCHandle.Free();
             this.onGroupSlotStatusMarshallGCHandle.Free();
             this.onInkGroupSlotLevelMarshallGCHandle.Free();
+            FreeHolders();
+        }
+
+        private unsafe void FreeHolders()
+        {
+            Marshal.FreeHGlobal((IntPtr)this.m_slotStatusCallbackUM);
+            Marshal.FreeHGlobal((IntPtr)this.m_inkSlotLevelCallbackUM);
+            Marshal.FreeHGlobal((IntPtr)this.m_groupSlotStatusCallbackUM);
+            Marshal.FreeHGlobal((IntPtr)this.m_inkGroupSlotLevelCallbackUM);
+            this.m_slotStatusCallbackUM = null;
+            this.m_inkSlotLevelCallbackUM = null;
+            this.m_groupSlotStatusCallbackUM = null;
+            this.m_inkGroupSlotLevelCallbackUM = null;
         }
     } // CLASS END
 
@@ -116,6 +188,10 @@ namespace IXVEVO.Interop
             if (existingConnection != null && existingConnection.Device != null && inkSlotCallback != null) {
                 this.m_device = existingConnection.Device;
                 this.m_inkSlotCallback = inkSlotCallback;
+                this.m_inkSystemStatus = this.m_device->GetInkSystemStatus();
+                this.m_inkSystemStatus->AddCallbacks(inkSlotCallback.RetrieveStatusCallbackUM(),
+                    inkSlotCallback.RetrieveLevelCallbackUM(), inkSlotCallback.RetrieveGroupStatusCallbackUM(),
+                    inkSlotCallback.RetrieveGroupLevelCallbackUM());
             }
         }
 
@@ -127,6 +203,24 @@ namespace IXVEVO.Interop
             #endregion
         }
         #endregion
+
+        /// <summary>
+        /// The printer's ink groups with their slots, listed on first read; null when not connected.
+        /// Their status and level are read from the printer on each access.
+        /// </summary>
+        public virtual unsafe Collection<InkGroupSlotSystem> InkGroupSlots
+        {
+            get
+            {
+                if (this.m_cachedGroupInkSlots == null && this.IsConnected()) {
+                    this.m_cachedGroupInkSlots = new Collection<InkGroupSlotSystem>();
+                    for (int i = 0; i < this.m_inkSystemStatus->GetGroupCount(); i++) {
+                        this.m_cachedGroupInkSlots.Add(new InkGroupSlotSystem(this.m_inkSystemStatus->GetGroup(i)));
+                    }
+                }
+                return this.m_cachedGroupInkSlots;
+            }
+        }
 
         /// <summary>
         /// Tears down the cache from the inside out: each slot first, then each group's slot
@@ -438,6 +532,41 @@ namespace IXVEVO.Interop
         {
             s_jobManagerInstance = Module1.GetJobManagerInstance();
         }
+
+        /// <summary>
+        /// Makes a job from the ticket and puts it at the end of the queue, where it waits for a
+        /// Start operation. Call GetInstance first.
+        /// </summary>
+        public static unsafe IPrintingJob CreateJob(IPrintingJobTicket jobTicketMN)
+        {
+            PrintingJob job = new PrintingJob();
+            job.AssignJobUM(s_jobManagerInstance->CreateJob(jobTicketMN.RetrieveJobTicketUM()));
+            return job;
+        }
+
+        /// <summary>
+        /// Runs the operation on the job; afterJobMN is the job a MoveAfter moves it behind, else
+        /// null. The operation and its result come back on the callback.
+        /// </summary>
+        public static unsafe void RunOperation(JobManagerOperation operation, IPrintingJob jobMN,
+            IPrintingJob afterJobMN, IPrintingJobManagerCallback callbackMN)
+        {
+            // The managed and native operations have the same names but not the same numbers.
+            JobManager.JobOperation operationUM = (JobManager.JobOperation)Enum.Parse(
+                typeof(JobManager.JobOperation), operation.ToString());
+            s_jobManagerInstance->RunOperation(operationUM, jobMN.RetrieveJobUM(),
+                afterJobMN == null ? null : afterJobMN.RetrieveJobUM(), callbackMN.RetrieveCallbackUM());
+        }
+
+        /// <summary>
+        /// The job manager's queue.
+        /// </summary>
+        public static unsafe IJobQueueMN GetJobQueue()
+        {
+            JobQueueMN jobQueue = new JobQueueMN();
+            jobQueue.AssignJobQueueUM(s_jobManagerInstance->GetJobQueue());
+            return jobQueue;
+        }
     } // CLASS END
 
     ///—— CLASS ——————————————————————————————————————————————————
@@ -509,6 +638,12 @@ namespace IXVEVO.Interop
         internal bool m_avoidClipping;
         internal bool m_avoidClippingAddsMinimumRequiredMargin;
         internal bool m_nestInSingleSurface;
+        /// <summary>
+        /// The generic property store. As with the typed values, a lock is only recorded: it does
+        /// not block a later SetProperty.
+        /// </summary>
+        internal Dictionary<string, string> m_properties = new Dictionary<string, string>();
+        internal HashSet<string> m_lockedProperties = new HashSet<string>();
 
         #region Standard-Implementations
         #endregion
@@ -965,32 +1100,36 @@ namespace IXVEVO.Interop
             // check.
             if (keyMN == null) throw new ArgumentNullException("keyMN");
             if (valueMN == null) throw new ArgumentNullException("valueMN");
+            m_properties[keyMN] = valueMN;
         }
 
         public virtual string GetPropertyAsString(string keyMN)
         {
             // A null key throws ArgumentNullException, the same rule as in SetProperty.
             if (keyMN == null) throw new ArgumentNullException("keyMN");
-            return string.Empty;
+            // An unknown key reads as the empty string.
+            string valueMN;
+            return m_properties.TryGetValue(keyMN, out valueMN) ? valueMN : string.Empty;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool IsPropertyDefined(string keyMN)
         {
             if (keyMN == null) throw new ArgumentNullException("keyMN");
-            return false;
+            return m_properties.ContainsKey(keyMN);
         }
         public virtual void LockProperty(
             string keyMN)
         {
             if (keyMN == null) throw new ArgumentNullException("keyMN");
+            m_lockedProperties.Add(keyMN);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual bool IsPropertyLocked(string keyMN)
         {
             if (keyMN == null) throw new ArgumentNullException("keyMN");
-            return false;
+            return m_lockedProperties.Contains(keyMN);
         }
 
         #region Destructor

@@ -14,17 +14,6 @@ namespace JobManager
             private long storage;
         }
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IJobManager
-    {
-        private long storage;
-
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-        public unsafe struct JobManagerConfig
-        {
-            private long storage;
-        }
-    }
     public enum HoldReason
     {
         NONE,
@@ -38,26 +27,6 @@ namespace JobManager
         USER,
         MANUAL_RELEASE,
         LAST_REASON
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IJobQueue
-    {
-        private long storage;
-
-        public enum ChangeType
-        {
-            StatusChanged,
-            JobAdded,
-            JobChanged,
-            JobMoved,
-            JobDeleted
-        }
-
-        public enum Status
-        {
-            Running,
-            Paused
-        }
     }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     public unsafe struct IJobQueueChangesCallback
@@ -129,11 +98,6 @@ namespace JobManager
         WAITING_TO_CONNECT,
         LAST_STATE
     }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IJob
-    {
-        private long storage;
-    }
 }
 
 namespace JobTicket
@@ -186,11 +150,6 @@ namespace JobTicket
 namespace LayoutManager_2_0
 {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ILayoutManager
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     public unsafe struct IRollSelector
     {
         private long storage;
@@ -242,16 +201,6 @@ namespace LayoutManager_2_0
         ALIGN_TOP,
         ALIGN_BOTTOM,
         NO_V_ALIGNMENT
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ILayoutCalculator
-    {
-        private long storage;
-    }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct INestingCalculator
-    {
-        private long storage;
     }
 }
 
@@ -545,54 +494,6 @@ public unsafe struct IDocumentGenerator
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IInkSystemStatus
-{
-    private long storage;
-
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ISlot
-    {
-        private long storage;
-    }
-
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ISlotGroup
-    {
-        private long storage;
-    }
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IPaperListStatus
-{
-    private long storage;
-
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct ICategory
-    {
-        private long storage;
-    }
-
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct IPaper
-    {
-        private long storage;
-    }
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IPrinter
-{
-    private long storage;
-
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-    public unsafe struct Printer
-    {
-        private long storage;
-    }
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
 public unsafe struct IVideoBuffer
 {
     private long storage;
@@ -696,12 +597,6 @@ public unsafe struct IThumbnailCallback
         THUMBNAIL_FILENEEDSCERTIFICATE_ERROR,
         THUMBNAIL_OUTOFDISK_ERROR
     }
-}
-
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-public unsafe struct IIdentification
-{
-    private long storage;
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
