@@ -12,6 +12,7 @@ namespace IXVEVO.Interop.Example
             Console.WriteLine("IXVEVO.Interop example");
             SpoolerPrinter.Run();
             IAnalyzerManaged analyzer = Analysis.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
+            Viewing.Run(analyzer);
             return 0;
         }
     }

@@ -242,29 +242,26 @@ namespace Viewing
     /// <summary>What the renderer reads of an analysed document (the analysis stand-in's types).</summary>
     internal static unsafe class AnalysedDocument
     {
-        public static uint PageCount(IDocumentData* document)
-        {
-            throw new NotImplementedException("needs the analysis stand-in");
-        }
+        public static uint PageCount(IDocumentData* document) => document->GetPageCount();
 
-        public static IPageData* Page(IDocumentData* document, uint pageIndex)
-        {
-            throw new NotImplementedException("needs the analysis stand-in");
-        }
+        public static IPageData* Page(IDocumentData* document, uint pageIndex) => document->GetPage(pageIndex);
 
-        public static uint PageIndex(IPageData* page)
-        {
-            throw new NotImplementedException("needs the analysis stand-in");
-        }
+        public static uint PageIndex(IPageData* page) => page->GetPageIndex();
 
+        /// <summary>In points, as shown.</summary>
         public static void PageSize(IPageData* page, out double width, out double height)
         {
-            throw new NotImplementedException("needs the analysis stand-in");
+            width = page->GetWidth();
+            height = page->GetHeight();
         }
 
+        /// <summary>The indexes of the page's layers that are not drawn.</summary>
         public static void NonVisibleLayers(IPageData* page, List<int> layers)
         {
-            throw new NotImplementedException("needs the analysis stand-in");
+            for (int i = 0; i < page->GetNonVisibleLayers().Length; i++)
+            {
+                layers.Add(i);
+            }
         }
     }
 }
