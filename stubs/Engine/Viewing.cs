@@ -1,7 +1,8 @@
 // Stand-in for the native printing engine: the viewing engine. A document viewer manager hands out
 // viewers on an analysed document; a box viewer draws its page into a video buffer: the part of the
 // buffer the page covers in the asked rectangle (page units, top-left origin) becomes white, the
-// rest the buffer's background, written in the buffer's pixel format.
+// rest the buffer's background, written in the buffer's pixel format. Remote rendering draws the
+// same way here.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
