@@ -10,11 +10,12 @@ namespace IXVEVO.Interop.Example
         private static int Main(string[] args)
         {
             Console.WriteLine("IXVEVO.Interop example");
-            Printer.Run();
             IAnalyzerManaged analyzer = Analysis.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
+            Viewing.Run(analyzer);
             IPrintingJobTicket jobTicket = JobTickets.Run();
-            SpoolerPrinter.Run();
             Layout.Run();
+            Printer.Run();
+            SpoolerPrinter.Run();
             return 0;
         }
     }
