@@ -55,7 +55,7 @@ namespace IXVEVO.Interop.Tests
         }
 
         [Fact]
-        public void SubmittedJobPrintsEachSurfaceAndCompletes()
+        public void SubmittedJobPrintsEachSurfaceCompletesAndCanBeReprinted()
         {
             var run = new Run(2);
             run.Do(JobManagerOperation.Start);
@@ -73,6 +73,12 @@ namespace IXVEVO.Interop.Tests
             Assert.Equal(JobResult.Success, run.Job.GetResultStatus());
             Assert.Equal(HoldReason.HoldNone, run.Job.GetHoldReason());
             Assert.NotEmpty(run.Job.GetUuid());
+
+            run.Completed.Reset();
+            run.Do(JobManagerOperation.Reprint);
+            run.Wait();
+            Assert.Equal(new[] { "Start:Success", "Reprint:Success" }, run.Operations);
+            Assert.Equal(16, run.Surfaces.Count);
         }
 
         [Fact]
