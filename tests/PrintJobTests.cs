@@ -6,6 +6,7 @@ using Xunit;
 namespace IXVEVO.Interop.Tests
 {
     /// <summary>Print jobs, the job manager's operations and its queue, through the stand-in engine.</summary>
+    [Collection("AnalysisManager")]
     public class PrintJobTests
     {
         /// <summary>A job and everything its callbacks and the manager's callback report.</summary>
@@ -115,13 +116,19 @@ namespace IXVEVO.Interop.Tests
         public void CancelDuringARunStopsBeforeTheNextSurface()
         {
             Run run = null;
+            var canceled = new ManualResetEventSlim();
             run = new Run(2, (index, status) =>
             {
                 if (status == SurfaceStatus.Printing)
+                {
                     run.Do(JobManagerOperation.Cancel);
+                    canceled.Set();
+                }
             });
             run.Do(JobManagerOperation.Start);
             run.Wait();
+            // The job completes inside the Cancel call; its result is reported when that call returns.
+            Assert.True(canceled.Wait(5000));
 
             Assert.Equal(JobResult.Canceled, run.Result);
             Assert.Equal(new[] { "0:Ripping", "0:WaitingToPrint", "0:Printing", "0:Canceled" }, run.Surfaces);
