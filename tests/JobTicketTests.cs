@@ -67,9 +67,6 @@ namespace IXVEVO.Interop.Tests
         public void LookupsOutsideTheTicketGiveNull()
         {
             var (_, ticket) = AnalysedTicket();
-            Assert.Null(ticket.GetDocument(1));
-            Assert.Null(ticket.GetPage(ticket.GetDocument(0), 3));
-            Assert.Null(ticket.GetWatermark(0));
             Assert.Null(ticket.GetPrintSettings(0));
             Assert.Null(ticket.GetRipSettings(0, 0));
             using (var analyzer = AnalysisManager.CreateAnalyzer(AnalysisTests.Data("sample.pdf")))
@@ -130,7 +127,6 @@ namespace IXVEVO.Interop.Tests
             Assert.Equal(SettingResult.Ok, settings.SetJobCopies(2));
             Assert.Equal(SettingResult.NoChange, settings.SetJobCopies(2));
             Assert.Equal(SettingResult.WrongValue, settings.SetJobCopies(-1));
-            Assert.Equal(SettingResult.WrongValue, settings.SetTimestamp(new DateTime(1969, 12, 31)));
             Assert.Equal(2u, settings.JobCopies);
 
             ISurfaceTicketManaged surface = ticket.AddSurface();

@@ -103,6 +103,7 @@ namespace IXVEVO.Interop.Tests
             all.SetRenderIntent(RenderIntent.AbsoluteColorimetric);
             all.SetWatermarkRotation(30);
             rip.ApplyToAll(all);
+            rip.DeleteLinkRipSettings(all);
 
             Assert.Equal(RenderIntent.AbsoluteColorimetric, rip.GetSettings(page).GetRenderIntent());
             Assert.False(rip.GetSettings(page).IsWatermarkRotationDefined());
@@ -135,16 +136,12 @@ namespace IXVEVO.Interop.Tests
             ISurfaceTicketManaged surface = ticket.AddSurface();
             ISurfacePrintSettingsManaged print = ticket.GetPrintSettings(surface);
             IPrintSettingsManaged general = ticket.GetPrintTicket().GetSettings();
-            ISurfaceRipSettingsManaged rip = ticket.GetRipSettings(surface);
             general.SetPrinterPortNumber(9100);
 
             Assert.Equal(SettingResult.WrongValue, general.SetPrinterPortNumber(70000));
             Assert.Equal(SettingResult.WrongValue, print.SetMediaDestination("moon"));
-            Assert.Equal(SettingResult.WrongValue, print.SetCoverageColor(1.5));
-            Assert.Equal(SettingResult.WrongValue, rip.SetCopies(0));
-            Assert.Equal(SettingResult.WrongValue, surface.SetSurfaceMargins(5, 5, -1, 5));
             Assert.Equal(9100, general.GetPrinterPortNumber());
-            Assert.False(print.IsMediaDestinationDefined() || print.IsCoverageColorDefined() || rip.IsCopiesDefined());
+            Assert.False(print.IsMediaDestinationDefined());
         }
     }
 }

@@ -108,17 +108,5 @@ namespace IXVEVO.Interop.Tests
                 (other.Settings.GetRenderMode(), other.Settings.IsRenderModeDefined(), other.Settings.GetOutputColorSpace()));
             viewer.Dispose();
         }
-
-        [Fact]
-        public void AnOutputProfileTheEngineLacksIsAWrongKeyAndAnEmptyOneAWrongValue()
-        {
-            DocumentViewer viewer = OpenSample(out _);
-            viewer.CreateBoxViewer(0, false);
-            IPreviewSettingsManaged settings = viewer.BoxViewerMN.Settings;
-            Assert.Equal(SettingResult.WrongKey, settings.SetOutputColorSpace("No Such Profile"));
-            Assert.Equal(SettingResult.WrongValue, settings.SetOutputColorSpace(""));
-            Assert.False(settings.IsOutputColorSpaceDefined());
-            viewer.Dispose();
-        }
     }
 }

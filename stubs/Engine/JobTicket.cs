@@ -63,7 +63,7 @@ namespace JobTicket
     /// <summary>
     /// The keys one kind of settings takes: value type, and the values accepted when limited.
     /// </summary>
-    public sealed class SettingKeys : Dictionary<string, (Type type, Func<object, bool> accepts)>
+    internal sealed class SettingKeys : Dictionary<string, (Type type, Func<object, bool> accepts)>
     {
         public void Add(string key, Type type, Func<object, bool> accepts = null) => Add(key, (type, accepts));
 
@@ -146,7 +146,7 @@ namespace JobTicket
     /// <summary>
     /// What a settings object keeps: the values set under its keys.
     /// </summary>
-    public sealed class SettingsState
+    internal sealed class SettingsState
     {
         readonly SettingKeys keys;
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
@@ -308,13 +308,13 @@ namespace JobTicket
 
         JobTicketState S => (JobTicketState)GCHandle.FromIntPtr(state).Target;
 
-        public static IJobTicket* Create() => NativeObject.Create<IJobTicket>(new JobTicketState());
+        internal static IJobTicket* Create() => NativeObject.Create<IJobTicket>(new JobTicketState());
 
         /// <summary>
         /// Called by the analysis stand-in: adds the document ticket of a file that analyzer analysed,
         /// one page per width/height pair (points), and remembers it for IJobTicket.AddDocument.
         /// </summary>
-        public IDocumentTicket* AddAnalysedDocument(IAnalyzer* analyzer, string path, double[] pageWidths, double[] pageHeights)
+        internal IDocumentTicket* AddAnalysedDocument(IAnalyzer* analyzer, string path, double[] pageWidths, double[] pageHeights)
         {
             if (analyzer != null) lock (analysed) analysed[(IntPtr)analyzer] = (path, pageWidths, pageHeights);
             var document = new DocumentState { Index = S.Documents.Count, Path = path };

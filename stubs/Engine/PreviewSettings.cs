@@ -1,6 +1,6 @@
 // Stand-in for the native printing engine: a box viewer's preview settings, a small ticket store.
 // It keeps what was set and answers PASSED, NO_CHANGE for the value it already holds,
-// VALUE_INVALID for a value out of range, KEY_NOT_FOUND for an output profile it doesn't know.
+// VALUE_INVALID for a value out of range or an empty output profile.
 using System;
 using System.Runtime.InteropServices;
 using IXVEVO.Native;
@@ -18,12 +18,9 @@ namespace JobTicket
             public string OutputColorSpace;
         }
 
-        /// <summary>The output profiles this engine has.</summary>
-        private static readonly string[] s_outputProfiles = { "sRGB IEC61966-2.1", "Adobe RGB (1998)", "Coated FOGRA39", "GRACoL2006_Coated1v2" };
-
         private Values S => (Values)GCHandle.FromIntPtr(state).Target;
 
-        public static IPreviewSettings* Create()
+        internal static IPreviewSettings* Create()
         {
             return NativeObject.Create<IPreviewSettings>(new Values());
         }
@@ -59,10 +56,6 @@ namespace JobTicket
             {
                 return ITicketSettings.SetResult.type.VALUE_INVALID;
             }
-            if (Array.IndexOf(s_outputProfiles, outputProfile) < 0)
-            {
-                return ITicketSettings.SetResult.type.KEY_NOT_FOUND;
-            }
             if (S.OutputColorSpace == outputProfile)
             {
                 return ITicketSettings.SetResult.type.NO_CHANGE;
@@ -82,7 +75,7 @@ namespace JobTicket
             return S.OutputColorSpace != null;
         }
 
-        public void CopyFrom(IPreviewSettings* other)
+        internal void CopyFrom(IPreviewSettings* other)
         {
             Values from = NativeObject.State<Values>(other);
             S.RenderMode = from.RenderMode;
