@@ -551,10 +551,8 @@ namespace IXVEVO.Interop
         public static unsafe void RunOperation(JobManagerOperation operation, IPrintingJob jobMN,
             IPrintingJob afterJobMN, IPrintingJobManagerCallback callbackMN)
         {
-            // The managed and native operations have the same names but not the same numbers.
-            JobManager.JobOperation operationUM = (JobManager.JobOperation)Enum.Parse(
-                typeof(JobManager.JobOperation), operation.ToString());
-            s_jobManagerInstance->RunOperation(operationUM, jobMN.RetrieveJobUM(),
+            // The managed operations have the native operations' numbers.
+            s_jobManagerInstance->RunOperation((JobManager.JobOperation)operation, jobMN.RetrieveJobUM(),
                 afterJobMN == null ? null : afterJobMN.RetrieveJobUM(), callbackMN.RetrieveCallbackUM());
         }
 

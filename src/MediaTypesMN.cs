@@ -122,8 +122,7 @@ namespace IXVEVO.Interop
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual unsafe bool IsConnected()
         {
-            // Both the device and the paper list status are required; the constructor alone sets
-            // only the device.
+            // Both the device and the paper list status are required.
             return m_device != null && m_paperListStatus != null;
         }
 

@@ -144,8 +144,10 @@ namespace IXVEVO.Interop.Tests
             IJobQueueMN queue = PrintingJobManager.GetJobQueue();
             var snapshots = new List<int[]>();
             var changes = new List<string>();
-            queue.RegisterQueueSnapshotCallback(new JobQueueSnapshotCallbackManaged((status, ids) => snapshots.Add(ids)));
-            queue.RegisterQueueChangesCallback(new JobQueueChangesCallbackManaged((change, id) => changes.Add(change + ":" + id)));
+            var snapshotCallback = new JobQueueSnapshotCallbackManaged((status, ids) => snapshots.Add(ids));
+            var changesCallback = new JobQueueChangesCallbackManaged((change, id) => changes.Add(change + ":" + id));
+            queue.RegisterQueueSnapshotCallback(snapshotCallback);
+            queue.RegisterQueueChangesCallback(changesCallback);
             queue.StartTrackingChanges();
             var third = new Run(1);
             first.Do(JobManagerOperation.MoveAfter, third.Job);
@@ -159,6 +161,10 @@ namespace IXVEVO.Interop.Tests
             queue.GetJobQueue(out JobQueueStatus queueStatus, out int[] order);
             Assert.Equal(new[] { c, a, b }, order.Skip(order.Length - 3));
             Assert.Equal(JobQueueStatus.Running, queueStatus);
+            queue.UnregisterQueueSnapshotCallback();
+            queue.UnregisterQueueChangesCallback();
+            snapshotCallback.Dispose();
+            changesCallback.Dispose();
         }
     }
 }

@@ -33,22 +33,8 @@ namespace IXVEVO.Interop.Tests
             }
         }
 
-        [Fact]
-        public void DeviceStatusReachesTheCallbackConverted()
-        {
-            using (var connection = new PrinterConnectionMN("fake://demo"))
-            {
-                var told = new List<(PrinterDeviceStatus, PrinterDeviceActivity, PrinterDeviceSeverity)>();
-                using (var callback = new DeviceStatusCallbackManaged((s, a, v) => told.Add((s, a, v))))
-                {
-                    connection.AddDeviceStatusCallback(callback);
-                    connection.Device->SetStatus(Status.WITHACTIVITIES, Activity.PRINTING, Severity.OK, Category.BUSY);
-                    Assert.Equal((PrinterDeviceStatus.WithActivities, PrinterDeviceActivity.Printing, PrinterDeviceSeverity.Ok), Assert.Single(told));
-                }
-            }
-        }
-
         [Theory]
+        [InlineData(Status.WITHACTIVITIES, Activity.PRINTING, Severity.OK, Category.BUSY, PrinterDeviceStatus.WithActivities, PrinterDeviceActivity.Printing, PrinterDeviceSeverity.Ok)]
         [InlineData(Status.LEGACYTOPLEVEL, Activity.NO_ACTIVITY, Severity.OK, Category.ATTENTION_READY, PrinterDeviceStatus.LegacyTopLevelStatus, PrinterDeviceActivity.NoActivity, PrinterDeviceSeverity.Error)]
         [InlineData(Status.WITHSYSTEMERRORS, Activity.UNKNOWN, Severity.TEMPORARY, Category.NONE, PrinterDeviceStatus.WithSystemErrors, PrinterDeviceActivity.Unknown, PrinterDeviceSeverity.Error)]
         [InlineData((Status)42, (Activity)42, (Severity)42, Category.ATTENTION, PrinterDeviceStatus.Unknown, PrinterDeviceActivity.NoActivity, PrinterDeviceSeverity.Unknown)]

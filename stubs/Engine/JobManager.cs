@@ -45,12 +45,14 @@ namespace JobManager
             fixed (IJobManager* self = &this)
             {
                 JobManagerState manager = NativeObject.State<JobManagerState>(self);
-                JobOperationResult result;
+                // The result is reported under the lock, before the worker takes the job further.
                 lock (manager)
-                    result = manager.Run(operation, NativeObject.State<JobState>(job),
+                {
+                    JobOperationResult result = manager.Run(operation, NativeObject.State<JobState>(job),
                         afterJob == null ? null : NativeObject.State<JobState>(afterJob))
                         ? JobOperationResult.Success : JobOperationResult.Fail;
-                ((delegate* unmanaged[Cdecl]<JobOperation, JobOperationResult, void>)NativeObject.Slot(callback, 0))(operation, result);
+                    ((delegate* unmanaged[Cdecl]<JobOperation, JobOperationResult, void>)NativeObject.Slot(callback, 0))(operation, result);
+                }
             }
         }
 

@@ -41,15 +41,15 @@ namespace JobManager
     }
     public enum JobOperation
     {
-        Undefined,
         Start,
         Hold,
         Resume,
         Cancel,
-        Remove,
         Delete,
+        Remove,
         MoveAfter,
-        Reprint
+        Reprint,
+        Undefined
     }
     public enum JobOperationResult
     {

@@ -16,13 +16,13 @@ namespace WinspoolerAgent
     {
         private IntPtr header;
 
-        public void OnStatusChanged(int status)
+        internal void OnStatusChanged(int status)
         {
             fixed (IPrinterAgentCallback* self = &this)
                 ((delegate* unmanaged[Cdecl]<IPrinterAgentCallback*, int, void>)NativeObject.Slot(self, 0))(self, status);
         }
 
-        public void OnNameChanged(string name)
+        internal void OnNameChanged(string name)
         {
             fixed (IPrinterAgentCallback* self = &this)
             fixed (char* text = name)
