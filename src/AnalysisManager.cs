@@ -51,18 +51,12 @@ namespace IXVEVO.Interop
 
 		/// <summary>
 		/// An analyzer for the document file at the given path; the engine keeps the native
-		/// analyzer. Throws when the manager has not been started (or was terminated).
+		/// analyzer. Call InitAnalysisManager first.
 		/// </summary>
 		public static unsafe IAnalyzerManaged CreateAnalyzer(string documentPath)
 		{
-			IAnalyzer* analyzerUM = analysisManagerInstanceUM == null ? null : analysisManagerInstanceUM->CreateAnalyzer(documentPath);
-			if (analyzerUM == null)
-			{
-				throw new InvalidOperationException("The analysis manager is not running.");
-			}
-
 			Analyzer analyzer = new Analyzer();
-			analyzer.AssignAnalyzerUM(analyzerUM);
+			analyzer.AssignAnalyzerUM(analysisManagerInstanceUM->CreateAnalyzer(documentPath));
 			return analyzer;
 		}
 

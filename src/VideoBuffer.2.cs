@@ -23,10 +23,30 @@ namespace IXVEVO.Interop
 
         public PixelFormatMN PixelFormat => m_pixelFormat;
 
-        /// <summary>The pixel at (x, y), top-left origin, as ARGB.</summary>
+        // Channel bytes in memory order for each pixel format: X is a padding byte, Y grey.
+        private static readonly string[] s_layouts = { "", "ARGB", "XRGB", "RGB", "BGRA", "BGRX", "BGR", "YA" };
+
+        /// <summary>
+        /// The pixel at (x, y), top-left origin, as ARGB, read from the buffer's memory in its pixel
+        /// format; a format without alpha reads as opaque.
+        /// </summary>
         public unsafe uint GetPixel(int x, int y)
         {
-            return videoBufferUM->GetPixel(x, y);
+            string layout = s_layouts[(int)m_pixelFormat];
+            byte* pixel = videoBufferUM->Pixels + y * videoBufferUM->Stride + x * layout.Length;
+            uint a = 0xFF, r = 0, g = 0, b = 0;
+            for (int i = 0; i < layout.Length; i++)
+            {
+                switch (layout[i])
+                {
+                    case 'A': a = pixel[i]; break;
+                    case 'R': r = pixel[i]; break;
+                    case 'G': g = pixel[i]; break;
+                    case 'B': b = pixel[i]; break;
+                    case 'Y': r = g = b = pixel[i]; break;
+                }
+            }
+            return a << 24 | r << 16 | g << 8 | b;
         }
 
         private unsafe void DisposeManaged()

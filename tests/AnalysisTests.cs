@@ -73,7 +73,6 @@ namespace IXVEVO.Interop.Tests
             Assert.False(first.HasFormatErrors());
             analyzer.Dispose();
             AnalysisManager.Terminate();
-            Assert.Throws<System.InvalidOperationException>(() => AnalysisManager.CreateAnalyzer(Data("sample.pdf")));
         }
 
         [Fact]

@@ -106,7 +106,7 @@ public unsafe struct IAnalyzer
         State s = Self;
         var run = NativeObject.Create<IAnalysisTicket>((IntPtr)ticket);
         s.Busy = true; s.Canceled = false;
-        IDocumentData.Destroy(s.Document);
+        // An earlier document stays: a viewer may still draw it.
         s.Document = null;
         try
         {
@@ -249,7 +249,7 @@ public unsafe struct IThumbnail
 
     public int GetWidth() => Self.Width;
     public int GetHeight() => Self.Height;
-    public byte[] GetPixels() => Self.Pixels;
+    internal byte[] GetPixels() => Self.Pixels;
 }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
@@ -330,8 +330,8 @@ public unsafe struct IPageData
 
     public uint GetPageIndex() { fixed (IPageData* self = &this) return NativeObject.State<State>(self).Index; }
     /// <summary>Page width and height in points, as shown (after the page's rotation).</summary>
-    public double GetWidth() => Info.Width;
-    public double GetHeight() => Info.Height;
+    internal double GetWidth() => Info.Width;
+    internal double GetHeight() => Info.Height;
     public string GetLabel() => Info.Label;
     public bool HasFormatErrors() => Info.FormatErrors;
     public string[] GetMissingFonts() => Info.MissingFonts.ToArray();

@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 
 namespace IXVEVO.Native
 {
-    public sealed class PageInfo
+    internal sealed class PageInfo
     {
         public double Width, Height;
         public string Label;
@@ -24,7 +24,7 @@ namespace IXVEVO.Native
         public int EncapsulatedPS;
     }
 
-    public sealed class DocumentFile
+    internal sealed class DocumentFile
     {
         public string Format;
         public bool Encrypted;

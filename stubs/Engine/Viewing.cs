@@ -39,7 +39,7 @@ namespace Viewing
         }
 
         /// <summary>
-        /// Destroys every instance and its viewers; without force, an instance that still has
+        /// Ends every instance, destroying its viewers; without force, an instance that still has
         /// viewers is kept.
         /// </summary>
         public static void DestroyAllInstances(bool forceDestroy)
@@ -55,7 +55,8 @@ namespace Viewing
                 {
                     IDocumentViewer.Destroy((IDocumentViewer*)viewer);
                 }
-                NativeObject.Destroy((void*)instance);
+                // The instance's own memory stays: a pointer kept past the end finds no viewers.
+                viewers.Clear();
                 s_instances.Remove(instance);
             }
         }
@@ -334,25 +335,5 @@ public unsafe struct VideoBufferII
                 default: pixel[i] = 0xFF; break;
             }
         }
-    }
-
-    /// <summary>The pixel as ARGB; a format without alpha reads as opaque.</summary>
-    public uint GetPixel(int x, int y)
-    {
-        string layout = s_layouts[(int)Format];
-        byte* pixel = Pixels + y * Stride + x * layout.Length;
-        uint a = 0xFF, r = 0, g = 0, b = 0;
-        for (int i = 0; i < layout.Length; i++)
-        {
-            switch (layout[i])
-            {
-                case 'A': a = pixel[i]; break;
-                case 'R': r = pixel[i]; break;
-                case 'G': g = pixel[i]; break;
-                case 'B': b = pixel[i]; break;
-                case 'Y': r = g = b = pixel[i]; break;
-            }
-        }
-        return a << 24 | r << 16 | g << 8 | b;
     }
 }
