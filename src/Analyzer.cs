@@ -76,7 +76,7 @@ namespace IXVEVO.Interop
             {
                 DocumentData documentDataMN = new DocumentData();
                 documentDataMN.AssignDocumentDataUM(documentDataUM);
-                documentDataMN.CreateAllDataElements();
+                documentDataMN.AddAllPageData();
                 m_documentDataMN = documentDataMN;
             }
         }

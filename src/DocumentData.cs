@@ -83,6 +83,14 @@ namespace IXVEVO.Interop
         public virtual unsafe void CreateAllDataElements()
         {
             m_documentDataUM->CreateAllDataElements();
+            AddAllPageData();
+        }
+
+        /// <summary>
+        /// Each page of the document gets its PageData, from the data the engine already holds.
+        /// </summary>
+        internal unsafe void AddAllPageData()
+        {
             for (uint pageIndex = 0; pageIndex < m_documentDataUM->GetPageCount(); pageIndex++)
             {
                 AddPageData((int)pageIndex);
