@@ -7,6 +7,7 @@ namespace IXVEVO.Interop.Example
         /// <summary>
         /// Analyses a document file and makes thumbnails of its pages, printing what comes back. The
         /// analysis manager stays started for what follows; the analyzer holds the document's data.
+        /// Returns null when the analysis gave no document.
         /// </summary>
         internal static IAnalyzerManaged Run(string path)
         {
@@ -27,7 +28,11 @@ namespace IXVEVO.Interop.Example
             }
 
             IDocumentDataManaged document = analyzer.GetDocumentData();
-            for (int index = 0; document != null && index < pageCount; index++)
+            if (document == null)
+            {
+                return null;
+            }
+            for (int index = 0; index < pageCount; index++)
             {
                 IPageDataManaged page = document.GetPageByIndex(index);
                 Console.WriteLine("Page {0}: label {1}, {2} fonts not embedded, {3} missing", index, page.Label,

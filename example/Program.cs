@@ -11,6 +11,10 @@ namespace IXVEVO.Interop.Example
         {
             Console.WriteLine("IXVEVO.Interop example");
             IAnalyzerManaged analyzer = Analysis.Run(args.Length > 0 ? args[0] : "data/sample.pdf");
+            if (analyzer == null)
+            {
+                return 1;
+            }
             Viewing.Run(analyzer);
             IPrintingJobTicket jobTicket = JobTickets.Run();
             Layout.Run();

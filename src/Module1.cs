@@ -92,10 +92,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* EncodePointer(void* Ptr);
 
-	/// <summary>
-	/// SetLastError = true saves the native error code right after the call, so
-	/// Marshal.GetLastWin32Error can read it before any other call overwrites it.
-	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void kru(_Container_base0* p0);
