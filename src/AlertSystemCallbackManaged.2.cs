@@ -5,7 +5,7 @@ namespace IXVEVO.Interop
 
     public partial class AlertSystemCallbackManaged
     {
-        internal AlertSystemCallbackII nativeCallbackUM;
+        internal unsafe AlertSystemCallbackII* nativeCallbackUM = (AlertSystemCallbackII*)Marshal.AllocHGlobal(sizeof(AlertSystemCallbackII));
 
         internal OnAlertSystemChangeCallback onAlertSystemChangeCallback;
 
@@ -19,10 +19,8 @@ namespace IXVEVO.Interop
             this.onAlertSystemChangeCallback = callback;
             AlertSystemMarshallCallback marshall = this.AlertSystemMarshall;
             this.onAlertSystemMarshallGCHandle = GCHandle.Alloc(marshall);
-            fixed (AlertSystemCallbackII* holder = &this.nativeCallbackUM)
-            {
-                *(IntPtr*)((byte*)holder + 8) = Marshal.GetFunctionPointerForDelegate(marshall);
-            }
+            *this.nativeCallbackUM = new AlertSystemCallbackII();
+            *(IntPtr*)((byte*)this.nativeCallbackUM + 8) = Marshal.GetFunctionPointerForDelegate(marshall);
         }
 
         internal void AlertSystemMarshall(int severity, ulong alerts)
@@ -39,6 +37,12 @@ namespace IXVEVO.Interop
             {
                 this.onAlertSystemMarshallGCHandle.Free();
             }
+        }
+
+        private unsafe void FreeHolder()
+        {
+            Marshal.FreeHGlobal((IntPtr)this.nativeCallbackUM);
+            this.nativeCallbackUM = null;
         }
     }
 }

@@ -19,7 +19,7 @@ namespace IXVEVO.Interop
         /// </summary>
         public unsafe AlertSystemCallbackManaged(AlertSystemCallbackII *callbackUM)
         {
-            nativeCallbackUM = *callbackUM;
+            *nativeCallbackUM = *callbackUM;
         }
 
         /// <summary>
@@ -43,17 +43,15 @@ namespace IXVEVO.Interop
             {
                 FreeMarshallHandle();
             }
+            FreeHolder();
         }
 
         /// <summary>
-        /// Returns the address of the copy held in this object.
+        /// Returns the address of the copy this object holds in unmanaged memory.
         /// </summary>
         public unsafe AlertSystemCallbackII* RetrieveCallbackUM()
         {
-            fixed( AlertSystemCallbackII* nativeCallbackPtr = &nativeCallbackUM )
-            {
-                return nativeCallbackPtr;
-            }
+            return nativeCallbackUM;
         }
     }
 }

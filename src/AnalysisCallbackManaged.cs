@@ -17,7 +17,7 @@ namespace IXVEVO.Interop
         /// </summary>
         public unsafe AnalysisCallbackManaged(AnalysisCallbackII *callbackUM)
         {
-            nativeCallbackUM = *callbackUM;
+            *nativeCallbackUM = *callbackUM;
         }
 
         ~AnalysisCallbackManaged()
@@ -35,17 +35,15 @@ namespace IXVEVO.Interop
 
         void Dispose( bool disposing )
         {
+            FreeHolder();
         }
 
         /// <summary>
-        /// Returns the address of the copy held in this object.
+        /// Returns the address of the copy this object holds in unmanaged memory.
         /// </summary>
         public unsafe AnalysisCallbackII* RetrieveCallbackUM()
         {
-            fixed( AnalysisCallbackII* nativeCallbackPtr = &nativeCallbackUM )
-            {
-                return nativeCallbackPtr;
-            }
+            return nativeCallbackUM;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace IXVEVO.Interop
 
     public partial class DeviceStatusCallbackManaged
     {
-        internal DeviceStatusCallbackII nativeCallbackUM;
+        internal unsafe DeviceStatusCallbackII* nativeCallbackUM = (DeviceStatusCallbackII*)Marshal.AllocHGlobal(sizeof(DeviceStatusCallbackII));
 
         internal OnDeviceStatusChangeCallback onDeviceStatusChangeCallback;
 
@@ -21,10 +21,7 @@ namespace IXVEVO.Interop
             this.onDeviceStatusChangeCallback = callback;
             DeviceStatusMarshallCallback marshall = this.DeviceStatusMarshall;
             this.onDeviceStatusMarshallGCHandle = GCHandle.Alloc(marshall);
-            fixed (DeviceStatusCallbackII* holder = &this.nativeCallbackUM)
-            {
-                *(IntPtr*)((byte*)holder + 8) = Marshal.GetFunctionPointerForDelegate(marshall);
-            }
+            *(IntPtr*)((byte*)this.nativeCallbackUM + 8) = Marshal.GetFunctionPointerForDelegate(marshall);
         }
 
         internal void DeviceStatusMarshall(IDeviceStatusTypes.StatusType.enum_name status,
@@ -46,6 +43,12 @@ namespace IXVEVO.Interop
             {
                 this.onDeviceStatusMarshallGCHandle.Free();
             }
+        }
+
+        private unsafe void FreeHolder()
+        {
+            Marshal.FreeHGlobal((IntPtr)this.nativeCallbackUM);
+            this.nativeCallbackUM = null;
         }
     }
 }

@@ -12,9 +12,9 @@ namespace IXVEVO.Interop
         /// <summary>
         /// Starts from a default-initialized native structure.
         /// </summary>
-        public DeviceStatusCallbackManaged()
+        public unsafe DeviceStatusCallbackManaged()
         {
-            nativeCallbackUM = new DeviceStatusCallbackII();
+            *nativeCallbackUM = new DeviceStatusCallbackII();
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace IXVEVO.Interop
         /// </summary>
         public unsafe DeviceStatusCallbackManaged(DeviceStatusCallbackII* status)
         {
-            nativeCallbackUM = *status;
+            *nativeCallbackUM = *status;
         }
 
         ~DeviceStatusCallbackManaged()
@@ -44,17 +44,15 @@ namespace IXVEVO.Interop
             {
                 FreeMarshallHandle();
             }
+            FreeHolder();
         }
 
         /// <summary>
-        /// Returns the address of the copy held in this object.
+        /// Returns the address of the copy this object holds in unmanaged memory.
         /// </summary>
         public unsafe DeviceStatusCallbackII* RetrieveStatusCallbackUM()
         {
-            fixed( DeviceStatusCallbackII* nativeCallbackPtr = &nativeCallbackUM )
-            {
-                return nativeCallbackPtr;
-            }
+            return nativeCallbackUM;
         }
     }
 }

@@ -145,14 +145,12 @@ namespace IXVEVO.Interop
         }
         private void FreeMarshallHandles()
         {
-            // Each handle must be allocated when this runs. GCHandle.Free throws
-            // InvalidOperationException on a handle that was never allocated or was already freed,
-            // so a second Dispose throws here and the handles after the failing one are left as
-            // they are.
-            this.onSlotStatusMarshallGCHandle.Free();
-            this.onInkSlotLevelMarshallGCHandle.Free();
-            this.onGroupSlotStatusMarshallGCHandle.Free();
-            this.onInkGroupSlotLevelMarshallGCHandle.Free();
+            // GCHandle.Free throws on a handle that was never allocated or was already freed, so
+            // only allocated handles are freed and a second Dispose finds none.
+            if (this.onSlotStatusMarshallGCHandle.IsAllocated) this.onSlotStatusMarshallGCHandle.Free();
+            if (this.onInkSlotLevelMarshallGCHandle.IsAllocated) this.onInkSlotLevelMarshallGCHandle.Free();
+            if (this.onGroupSlotStatusMarshallGCHandle.IsAllocated) this.onGroupSlotStatusMarshallGCHandle.Free();
+            if (this.onInkGroupSlotLevelMarshallGCHandle.IsAllocated) this.onInkGroupSlotLevelMarshallGCHandle.Free();
             FreeHolders();
         }
 

@@ -8,7 +8,7 @@ namespace IXVEVO.Interop
     /// </summary>
     public partial class JobQueueChangesCallbackManaged
     {
-        internal JobQueueChangesCallbackII nativeCallbackUM;
+        internal unsafe JobQueueChangesCallbackII* nativeCallbackUM = (JobQueueChangesCallbackII*)Marshal.AllocHGlobal(sizeof(JobQueueChangesCallbackII));
         internal JobQueueChangesCallback m_jobQueueChangesCallback;
         internal GCHandle m_jobQueueChangesMarshallGCHandle = default(GCHandle);
 
@@ -21,15 +21,18 @@ namespace IXVEVO.Interop
             m_jobQueueChangesCallback = jobQueueChangesCallback;
             JobQueueChangesMarshallCallback marshall = JobQueueChangesMarshall;
             m_jobQueueChangesMarshallGCHandle = GCHandle.Alloc(marshall);
-            fixed (JobQueueChangesCallbackII* holder = &nativeCallbackUM)
-            {
-                ((IntPtr*)holder)[1] = Marshal.GetFunctionPointerForDelegate(marshall);
-            }
+            ((IntPtr*)nativeCallbackUM)[1] = Marshal.GetFunctionPointerForDelegate(marshall);
         }
 
         internal void JobQueueChangesMarshall(JobManager.IJobQueue.ChangeType change, int jobId)
         {
             m_jobQueueChangesCallback(Module1.GetJobQueueChange(change), jobId);
+        }
+
+        private unsafe void FreeHolder()
+        {
+            Marshal.FreeHGlobal((IntPtr)nativeCallbackUM);
+            nativeCallbackUM = null;
         }
     }
 }

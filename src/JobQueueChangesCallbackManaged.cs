@@ -14,9 +14,9 @@ namespace IXVEVO.Interop
         /// <summary>
         /// Starts from a default-initialized native structure until AssignCallbackUM replaces it.
         /// </summary>
-        public JobQueueChangesCallbackManaged()
+        public unsafe JobQueueChangesCallbackManaged()
         {
-            nativeCallbackUM = new JobQueueChangesCallbackII();
+            *nativeCallbackUM = new JobQueueChangesCallbackII();
         }
 
         /// <summary>
@@ -54,6 +54,7 @@ namespace IXVEVO.Interop
                 if (m_jobQueueChangesMarshallGCHandle.IsAllocated)
                     m_jobQueueChangesMarshallGCHandle.Free();
             }
+            FreeHolder();
         }
 
         /// <summary>
@@ -64,7 +65,7 @@ namespace IXVEVO.Interop
         {
             // Copies the structure by value, so later changes to the caller's structure are not
             // seen here.
-            nativeCallbackUM = *callbackUM;
+            *nativeCallbackUM = *callbackUM;
         }
 
         /// <summary>
@@ -73,11 +74,8 @@ namespace IXVEVO.Interop
         /// <returns>Pointer to the circular callback structure.</returns>
         public unsafe JobQueueChangesCallbackII* RetrieveCallbackUM()
         {
-            // Returns the address of the field that holds the copy.
-            fixed( JobQueueChangesCallbackII* nativeCallbackPtr = &nativeCallbackUM )
-            {
-                return nativeCallbackPtr;
-            }
+            // Returns the address of the unmanaged copy, which a garbage collection does not move.
+            return nativeCallbackUM;
         }
 
         

@@ -8,7 +8,7 @@ namespace IXVEVO.Interop
     /// </summary>
     public partial class JobQueueSnapshotCallbackManaged
     {
-        internal JobQueueSnapshotCallbackII nativeCallbackUM;
+        internal unsafe JobQueueSnapshotCallbackII* nativeCallbackUM = (JobQueueSnapshotCallbackII*)Marshal.AllocHGlobal(sizeof(JobQueueSnapshotCallbackII));
         internal JobQueueSnapshotCallback m_jobQueueSnapshotCallback;
         internal GCHandle m_jobQueueSnapshotMarshallGCHandle = default(GCHandle);
 
@@ -21,10 +21,7 @@ namespace IXVEVO.Interop
             m_jobQueueSnapshotCallback = jobQueueSnapshotCallback;
             JobQueueSnapshotMarshallCallback marshall = JobQueueSnapshotMarshall;
             m_jobQueueSnapshotMarshallGCHandle = GCHandle.Alloc(marshall);
-            fixed (JobQueueSnapshotCallbackII* holder = &nativeCallbackUM)
-            {
-                ((IntPtr*)holder)[1] = Marshal.GetFunctionPointerForDelegate(marshall);
-            }
+            ((IntPtr*)nativeCallbackUM)[1] = Marshal.GetFunctionPointerForDelegate(marshall);
         }
 
         internal unsafe void JobQueueSnapshotMarshall(JobManager.IJobQueue.Status status, int* jobIds, int count)
@@ -34,6 +31,12 @@ namespace IXVEVO.Interop
             for (int i = 0; i < count; i++)
                 ids[i] = jobIds[i];
             m_jobQueueSnapshotCallback(Module1.GetJobQueueStatus(status), ids);
+        }
+
+        private unsafe void FreeHolder()
+        {
+            Marshal.FreeHGlobal((IntPtr)nativeCallbackUM);
+            nativeCallbackUM = null;
         }
     }
 }

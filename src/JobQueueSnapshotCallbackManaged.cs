@@ -12,9 +12,9 @@ namespace IXVEVO.Interop
         /// <summary>
         /// Starts from a default-initialized native structure until AssignCallbackUM replaces it.
         /// </summary>
-        public JobQueueSnapshotCallbackManaged()
+        public unsafe JobQueueSnapshotCallbackManaged()
         {
-            nativeCallbackUM = new JobQueueSnapshotCallbackII();
+            *nativeCallbackUM = new JobQueueSnapshotCallbackII();
         }
 
         /// <summary>
@@ -50,6 +50,7 @@ namespace IXVEVO.Interop
                 if (m_jobQueueSnapshotMarshallGCHandle.IsAllocated)
                     m_jobQueueSnapshotMarshallGCHandle.Free();
             }
+            FreeHolder();
         }
 
         /// <summary>
@@ -59,7 +60,7 @@ namespace IXVEVO.Interop
         public unsafe void AssignCallbackUM( JobQueueSnapshotCallbackII* callbackUM )
         {
             // Copies the structure by value, so later changes to the source are not seen.
-            nativeCallbackUM = *callbackUM;
+            *nativeCallbackUM = *callbackUM;
         }
 
         /// <summary>
@@ -68,11 +69,8 @@ namespace IXVEVO.Interop
         /// <returns></returns>
         public unsafe JobQueueSnapshotCallbackII* RetrieveCallbackUM()
         {
-            // Returns the address of the field that holds the copy.
-            fixed( JobQueueSnapshotCallbackII* nativeCallbackPtr = &nativeCallbackUM )
-            {
-                return nativeCallbackPtr;
-            }
+            // Returns the address of the unmanaged copy, which a garbage collection does not move.
+            return nativeCallbackUM;
         }
     }
 }

@@ -48,13 +48,14 @@ namespace IXVEVO.Interop
         }
 
         /// <summary>
-        /// Freeing the handle twice throws, so Dispose must be called only once.
+        /// Frees the handle only while it is allocated, so a second Dispose does nothing.
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
-                onInputDeviceMarshallGCHandle.Free();
+                if (onInputDeviceMarshallGCHandle.IsAllocated)
+                    onInputDeviceMarshallGCHandle.Free();
                 FreeHolder();
             }
         }

@@ -817,8 +817,8 @@ internal unsafe partial class Module1
     }
     /// <summary>
     /// Reads the block pointer stored in the first 8 bytes of self and returns it as the address of
-    /// the first slot. GetVectorEnd and GetVectorCapacityEnd use offsets 16 and 8 into the same
-    /// block, so all three rely on one layout.
+    /// the first slot. GetVectorEnd and GetVectorCapacityEnd read the pointers stored at offsets 8
+    /// and 16 of self, so all three rely on one layout.
     /// </summary>
     internal static Native.Node32** GetVectorBegin(Native.NodeAllocatorAlt* self)
     {
@@ -827,22 +827,22 @@ internal unsafe partial class Module1
         return ((Native.Node32**)*(long*)self);
     }
     /// <summary>
-    /// Returns the address 16 bytes into the block that self points to, without reading that slot.
+    /// Reads the end pointer stored at offset 8 of self.
     /// </summary>
     internal static Native.Node32** GetVectorEnd(Native.NodeAllocatorAlt* self)
     {
 
 
-        return ((Native.Node32**)(*(long*)self + 16));
+        return ((Native.Node32**)*(long*)((byte*)self + 8));
     }
     /// <summary>
-    /// Returns the address 8 bytes into the block that self points to, without reading that slot.
+    /// Reads the capacity-end pointer stored at offset 16 of self.
     /// </summary>
     internal static Native.Node32** GetVectorCapacityEnd(Native.NodeAllocatorAlt* self)
     {
 
 
-        return ((Native.Node32**)(*(long*)self + 8));
+        return ((Native.Node32**)*(long*)((byte*)self + 16));
     }
     internal static Native.ObjectHandle* ConstructListIterator(Native.ObjectHandle* self, Native.Node32* _Pnode, Native.acp* _Plist)
     {

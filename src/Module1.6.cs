@@ -240,7 +240,7 @@ internal partial class Module1
     {
         // The vector stores begin, end and capacity pointers at offsets 0, 8 and 16; this reads
         // the second field.
-        return (Native.TreeNode2**)(*(long*)self + 8L);
+        return (Native.TreeNode2**)*(long*)((byte*)self + 8L);
     }
 
     internal static unsafe Native.NodeVector* CopyNodeVectorAllocator(Native.NodeAllocator2* self, Native.NodeVector* result)
@@ -337,7 +337,7 @@ internal partial class Module1
 
     internal static unsafe Native.TreeNode2** GetNodeBucketsOffset(Native.NodeBucketVector* self)
     {
-        return (Native.TreeNode2**)(*(long*)self + 16L);
+        return (Native.TreeNode2**)*(long*)((byte*)self + 16L);
     }
 
     internal static unsafe Native.NodeVector* AsNodeVector(Native.NodeVector* self)
@@ -955,7 +955,7 @@ internal partial class Module1
 
     internal static unsafe Native.TreeMapNode** TreeNodeBucketsEnd(Native.TreeMap* self)
     {
-        return (Native.TreeMapNode**)(*(long*)self + 8L);
+        return (Native.TreeMapNode**)*(long*)((byte*)self + 8L);
     }
 
     internal static unsafe Native.TreeMapNodeVector* AssignTreeAllocatorAlt(Native.TreeMapNodeHandle* self, Native.TreeMapNodeVector* result)
@@ -992,7 +992,7 @@ internal partial class Module1
 
     internal static unsafe Native.TreeMapNode** GetTreeNodeBuckets2(Native.TreeMap* self)
     {
-        return (Native.TreeMapNode**)(*(long*)self + 16L);
+        return (Native.TreeMapNode**)*(long*)((byte*)self + 16L);
     }
 
     internal static unsafe Native.TreeMapNodeVector* IdentityTreeNodeArray(Native.TreeMapNodeVector* self)

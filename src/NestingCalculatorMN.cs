@@ -313,9 +313,9 @@ namespace IXVEVO.Interop
             {
                 if (m_nestingCalculatorUM != null)
                 {
-                // The pointer is not set to null after Release, so a second Dispose calls Release
-                // again on the same pointer.
+                // Set to null after Release, so a second Dispose does not release it again.
                 m_nestingCalculatorUM->Release();
+                m_nestingCalculatorUM = null;
                 }
             
             }

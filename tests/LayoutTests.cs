@@ -83,6 +83,10 @@ namespace IXVEVO.Interop.Tests
                 Assert.Equal(250, laidOut[1].Height);
 
                 manager.DeleteNestingCalculator(nesting);
+                // A second Dispose, as IDisposable allows, does not release the native calculator again.
+                INestingCalculatorMN disposedTwice = manager.CreateNestingCalculator();
+                disposedTwice.Dispose();
+                disposedTwice.Dispose();
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using PrinterInterface;
 using Xunit;
 using Activity = PrinterInterface.IDeviceStatusTypes.ActivityName.enum_name;
@@ -72,6 +73,40 @@ namespace IXVEVO.Interop.Tests
         }
 
         [Fact]
+        public void CallbackHoldersHandedToTheEngineStayPutThroughACollection()
+        {
+            // Made and read on another thread, so no reference on this thread's stack pins them
+            // while the collection moves young objects.
+            var callbacks = new IDisposable[5];
+            IntPtr[] handedOut = null;
+            var thread = new Thread(() =>
+            {
+                AnalysisCallbackII analysis = default(AnalysisCallbackII);
+                callbacks[0] = new AnalysisCallbackManaged(&analysis);
+                callbacks[1] = new DeviceStatusCallbackManaged((s, a, v) => { });
+                callbacks[2] = new AlertSystemCallbackManaged((s, a) => { });
+                callbacks[3] = new JobQueueSnapshotCallbackManaged((s, ids) => { });
+                callbacks[4] = new JobQueueChangesCallbackManaged((c, id) => { });
+                handedOut = Holders(callbacks);
+            });
+            thread.Start();
+            thread.Join();
+            GC.Collect();
+            Assert.Equal(handedOut, Holders(callbacks));
+            foreach (IDisposable callback in callbacks) callback.Dispose();
+        }
+
+        private static IntPtr[] Holders(IDisposable[] callbacks)
+        {
+            return new[] {
+                (IntPtr)((AnalysisCallbackManaged)callbacks[0]).RetrieveCallbackUM(),
+                (IntPtr)((DeviceStatusCallbackManaged)callbacks[1]).RetrieveStatusCallbackUM(),
+                (IntPtr)((AlertSystemCallbackManaged)callbacks[2]).RetrieveCallbackUM(),
+                (IntPtr)((JobQueueSnapshotCallbackManaged)callbacks[3]).RetrieveCallbackUM(),
+                (IntPtr)((JobQueueChangesCallbackManaged)callbacks[4]).RetrieveCallbackUM() };
+        }
+
+        [Fact]
         public void InkGroupsAndSlotsAreReadAndEachChangeIsTold()
         {
             using (var connection = new PrinterConnectionMN("fake://demo"))
@@ -102,7 +137,7 @@ namespace IXVEVO.Interop.Tests
         }
 
         [Fact]
-        public void InkCallbackWithoutDelegatesIgnoresChanges_AndASecondDisposeThrows()
+        public void InkCallbackWithoutDelegatesIgnoresChanges_AndASecondDisposeIsHarmless()
         {
             using (var connection = new PrinterConnectionMN("fake://demo"))
             {
@@ -115,7 +150,7 @@ namespace IXVEVO.Interop.Tests
                     Assert.Equal(3, ink.InkGroupSlots[0].SlotCollection[0].Level);
                 }
                 callback.Dispose();
-                Assert.Throws<InvalidOperationException>(() => callback.Dispose());
+                callback.Dispose();
             }
         }
 

@@ -45,6 +45,9 @@ namespace IXVEVO.Interop.Tests
             Assert.Equal(new[] { new NamedItem(1, "Plain") }, printer.MediaTypes);
             Assert.Equal(new[] { new SizedItem(9, "A4", new Size(21.0, 29.7)) }, printer.PaperSizes);
             Assert.Equal(new[] { new Size(600, 600) }, printer.Resolutions);
+            // An item without a name hashes like any other, as equality accepts it.
+            Assert.Equal(2, new HashSet<NamedItem>(printer.MediaSources) { new NamedItem(8, null) }.Count);
+            Assert.Equal(2, new HashSet<SizedItem>(printer.PaperSizes) { new SizedItem(10, null, new Size(1, 1)) }.Count);
             Assert.Equal((false, true, 270u), (printer.SupportsCollation, printer.SupportsColor, printer.LandscapeRotationAngle));
 
             Agent.SetStatus("Office", (int)PrintQueueStatus.PaperOut);

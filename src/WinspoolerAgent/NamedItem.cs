@@ -25,8 +25,8 @@ namespace IXVEVO.Interop.WinspoolerAgent {
     public override int GetHashCode()
       {
           var id = this.Id;
-        // Throws if Name is null, even though Equals handles a null Name.
-        return this.Name.GetHashCode() ^ id.GetHashCode();     }
+        // A null Name hashes as 0, as Equals accepts a null Name.
+        return (this.Name == null ? 0 : this.Name.GetHashCode()) ^ id.GetHashCode();     }
 
     public override string ToString()
       {

@@ -29,8 +29,8 @@ using System.Windows;
       {
         var id = this.Id;
           // Masking the name and size hashes with AND drops bits, so more items share a hash;
-          // equal items still hash alike. Throws if Name is null.
-          var hash = this.Name.GetHashCode() & this.Size.GetHashCode();
+          // equal items still hash alike. A null Name hashes as 0.
+          var hash = (this.Name == null ? 0 : this.Name.GetHashCode()) & this.Size.GetHashCode();
           return id.GetHashCode() ^ hash;
       }
 
