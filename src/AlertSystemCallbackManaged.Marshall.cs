@@ -28,7 +28,7 @@ namespace IXVEVO.Interop
             // Info, Warning and Error keep their numbers; any other native value is Unknown.
             AlertSeverity cSharpSeverity = severity >= (int)AlertSeverity.Info && severity <= (int)AlertSeverity.Error
                 ? (AlertSeverity)severity : AlertSeverity.Unknown;
-            this.onAlertSystemChangeCallback(cSharpSeverity, Module1.GetPrintAlerts(alerts));
+            this.onAlertSystemChangeCallback(cSharpSeverity, NativeModule.GetPrintAlerts(alerts));
         }
 
         private void FreeMarshallHandle()

@@ -28,7 +28,7 @@ namespace IXVEVO.Interop
         {
             System.Collections.Generic.List<int> nonVisibleLayers = new System.Collections.Generic.List<int>();
             ViewerResult resultUM = m_boxViewerUM->Draw(videoBufferMN.videoBufferUM, rect.X, rect.Y, rect.Width, rect.Height, nonVisibleLayers);
-            ViewerResultMN resultMN = Module1.ConvertViewerResult(resultUM);
+            ViewerResultMN resultMN = NativeModule.ConvertViewerResult(resultUM);
             resultMN.NonVisibleLayers.AddRange(nonVisibleLayers);
             return resultMN;
         }

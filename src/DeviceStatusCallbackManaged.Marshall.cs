@@ -31,10 +31,10 @@ namespace IXVEVO.Interop
         {
             // A legacy top-level status carries its severity in the user-reported category.
             PrinterDeviceSeverity cSharpSeverity = status == IDeviceStatusTypes.StatusType.enum_name.LEGACYTOPLEVEL
-                ? Module1.GetPrinterSeverityFromCategorySnapshot(category)
-                : Module1.GetPrinterSeveritySnapshot(severity);
-            this.onDeviceStatusChangeCallback(Module1.GetPrinterStatusSnapshot(status),
-                Module1.GetPrinterActivitySnapshot(activity), cSharpSeverity);
+                ? NativeModule.GetPrinterSeverityFromCategorySnapshot(category)
+                : NativeModule.GetPrinterSeveritySnapshot(severity);
+            this.onDeviceStatusChangeCallback(NativeModule.GetPrinterStatusSnapshot(status),
+                NativeModule.GetPrinterActivitySnapshot(activity), cSharpSeverity);
         }
 
         private void FreeMarshallHandle()

@@ -188,7 +188,7 @@ internal struct type_info {
     private long storage;
 }
 
-namespace e {
+namespace CrtImplementationDetails {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
     [System.Runtime.CompilerServices.NativeCppClass]
     internal struct LanguageSupport {
@@ -1028,7 +1028,7 @@ namespace IXVEVO.Interop {
     }
 
     /// <summary>
-    /// Each flag has the bit of the native alert word that Module1.GetPrintAlerts reads for it.
+    /// Each flag has the bit of the native alert word that NativeModule.GetPrintAlerts reads for it.
     /// </summary>
     [System.Flags]
     public enum PrintAlerts {
@@ -1165,7 +1165,7 @@ namespace IXVEVO.Interop {
     }
 
     /// <summary>
-    /// NotStarted = -1 mirrors the native status that Module1.GetSurfaceStatus shifts onto it.
+    /// NotStarted = -1 mirrors the native status that NativeModule.GetSurfaceStatus shifts onto it.
     /// </summary>
     public enum SurfaceStatus {
         NotStarted = -1,

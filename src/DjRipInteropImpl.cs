@@ -334,10 +334,10 @@ namespace IXVEVO.Interop
             uint lastPagePrinted,
             uint lastCopyPrinted)
         {
-            // Native enum and flag values are converted through Module1 before the managed
+            // Native enum and flag values are converted through NativeModule before the managed
             // delegate sees them.
-            SurfaceStatus cSharpStatus = Module1.GetSurfaceStatus(status);
-            PrintAlerts cSharpPauseReason = Module1.GetPrintAlerts(pauseReason);
+            SurfaceStatus cSharpStatus = NativeModule.GetSurfaceStatus(status);
+            PrintAlerts cSharpPauseReason = NativeModule.GetPrintAlerts(pauseReason);
             // The delegate must be assigned before native code reports progress, or this line
             // throws NullReferenceException. In the default unchecked context the uint page and
             // copy numbers wrap when cast to int: values above 2147483647 arrive negative, so
@@ -350,7 +350,7 @@ namespace IXVEVO.Interop
         internal unsafe void JobCompleteMarshall(JobTicket.IJobTicket* ticketUM,
             JobManager.JobResult resultMN)
         {
-            JobResult cSharpJobResult = Module1.GetJobResult(resultMN);
+            JobResult cSharpJobResult = NativeModule.GetJobResult(resultMN);
             // The native ticket pointer is not passed on; the managed delegate receives only the
             // converted result and must be assigned before completion is reported.
             m_jobCompleteCallback(cSharpJobResult);
@@ -359,8 +359,8 @@ namespace IXVEVO.Interop
         internal void JobStatusChangedMarshall(JobManager.JobStates
             newJobStatus, JobManager.HoldReason holdReason)
         {
-            JobStatus cSharpJobStatus = Module1.GetJobStatus(newJobStatus);
-            HoldReason cSharpHoldReason = Module1.
+            JobStatus cSharpJobStatus = NativeModule.GetJobStatus(newJobStatus);
+            HoldReason cSharpHoldReason = NativeModule.
                 GetHoldReasonStatus(holdReason);
             // Both native values are converted before the call, and the delegate must be assigned
             // before native code reports a status change.
@@ -528,7 +528,7 @@ namespace IXVEVO.Interop
         /// </summary>
         public static unsafe void GetInstance()
         {
-            s_jobManagerInstance = Module1.GetJobManagerInstance();
+            s_jobManagerInstance = NativeModule.GetJobManagerInstance();
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace IXVEVO.Interop
                 m_pageViewerMN = new PageViewer();
                 m_pageViewerMN.m_pageViewerUM = pageViewerUM;
             }
-            return Module1.ConvertViewerResult(resultUM);
+            return NativeModule.ConvertViewerResult(resultUM);
         }
 
         private unsafe ViewerResultMN KeepBoxViewer(ViewerResult resultUM, Viewing.IBoxViewer* boxViewerUM)
@@ -98,7 +98,7 @@ namespace IXVEVO.Interop
                 m_boxViewerMN = new BoxViewer();
                 m_boxViewerMN.m_boxViewerUM = boxViewerUM;
             }
-            return Module1.ConvertViewerResult(resultUM);
+            return NativeModule.ConvertViewerResult(resultUM);
         }
 
         public virtual IPageViewerManaged PageViewerMN

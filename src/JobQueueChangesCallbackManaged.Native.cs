@@ -26,7 +26,7 @@ namespace IXVEVO.Interop
 
         internal void JobQueueChangesMarshall(JobManager.IJobQueue.ChangeType change, int jobId)
         {
-            m_jobQueueChangesCallback(Module1.GetJobQueueChange(change), jobId);
+            m_jobQueueChangesCallback(NativeModule.GetJobQueueChange(change), jobId);
         }
 
         private unsafe void FreeHolder()

@@ -34,7 +34,7 @@ namespace IXVEVO.Interop
 
         public void GetJobQueue(out JobQueueStatus status, out Int32[] changeList)
         {
-            status = Module1.GetJobQueueStatus(m_jobQueueUM->GetStatus());
+            status = NativeModule.GetJobQueueStatus(m_jobQueueUM->GetStatus());
             changeList = m_jobQueueUM->GetJobIds();
         }
 

@@ -30,7 +30,7 @@ namespace IXVEVO.Interop
             // An empty queue may come with a null array, so no Marshal.Copy here.
             for (int i = 0; i < count; i++)
                 ids[i] = jobIds[i];
-            m_jobQueueSnapshotCallback(Module1.GetJobQueueStatus(status), ids);
+            m_jobQueueSnapshotCallback(NativeModule.GetJobQueueStatus(status), ids);
         }
 
         private unsafe void FreeHolder()

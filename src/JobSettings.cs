@@ -134,8 +134,8 @@ namespace IXVEVO.Interop
         public string HostName { get { return Get<string>("HostName"); } }
         public bool IsHostNameDefined() { return IsDefined("HostName"); }
 
-        public SettingResult SetJobSource(JobSourceMN valueMN) { return Set("JobSource", Module1.MappingJobSource(valueMN)); }
-        public JobSourceMN JobSource { get { return Module1.MappingJobSource(Get<JobTicket.ITicketSettings.JobSource.type>("JobSource")); } }
+        public SettingResult SetJobSource(JobSourceMN valueMN) { return Set("JobSource", NativeModule.MappingJobSource(valueMN)); }
+        public JobSourceMN JobSource { get { return NativeModule.MappingJobSource(Get<JobTicket.ITicketSettings.JobSource.type>("JobSource")); } }
         public bool IsJobSourceDefined() { return IsDefined("JobSource"); }
 
         public SettingResult SetTimestamp(DateTime valueMN) { return SetTime("Timestamp", valueMN); }

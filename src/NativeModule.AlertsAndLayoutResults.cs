@@ -2,7 +2,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-internal partial class Module1
+internal partial class NativeModule
 {
     /// <summary>
     /// Each set bit of the native alert word is mapped to its own PrintAlerts flag, so several

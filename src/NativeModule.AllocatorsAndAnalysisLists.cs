@@ -1,4 +1,4 @@
-internal unsafe partial class Module1 {
+internal unsafe partial class NativeModule {
     /// <summary>
     /// Allocates raw storage for _Count 32-byte elements. A zero count returns null without
     /// allocating, so callers must treat null as a valid empty buffer and not as a failure.

@@ -1,6 +1,6 @@
 #define TRACE
 
-internal partial class Module1
+internal partial class NativeModule
 {
 	internal static unsafe Native.IteratorAik* CopyIteratorValue (Native.IteratorPair* source, Native.IteratorAik* target)
 	{

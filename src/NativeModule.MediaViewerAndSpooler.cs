@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Security;
 
-internal partial class Module1
+internal partial class NativeModule
 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PointerEquals(Native.NodeIterator* self, Native.NodeIterator* _Right)

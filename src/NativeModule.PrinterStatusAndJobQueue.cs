@@ -7,7 +7,7 @@ using IXVEVO.Interop;
 using Native;
 using PrinterInterface;
 
-internal unsafe partial class Module1
+internal unsafe partial class NativeModule
 {
     /// <summary>
     /// Both the explicit UNKNOWN and any native value without a case map to Unknown.

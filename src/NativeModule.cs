@@ -1,5 +1,5 @@
 using Native;
-using e;
+using CrtImplementationDetails;
 using JobTicket;
 using JobManager;
 using PrinterInterface;
@@ -10,7 +10,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.CompilerServices;
 using System;
 
-internal partial class Module1
+internal partial class NativeModule
 {
 	/// <summary>
 	/// The [FixedAddressValueType] fields are pinned at one address for their whole lifetime, so

@@ -63,10 +63,10 @@ namespace IXVEVO.Interop
         public bool IsPrinterPortNumberDefined() { return IsDefined("PrinterPortNumber"); }
 
         /// <summary>
-        /// The flags go to the ticket as the native alert mask and come back through Module1.GetPrintAlerts.
+        /// The flags go to the ticket as the native alert mask and come back through NativeModule.GetPrintAlerts.
         /// </summary>
         public SettingResult SetPrintAlerts(PrintAlerts printAlertsMN) { return Set("PrintAlerts", TicketSettings.MappingPrintAlerts(printAlertsMN)); }
-        public PrintAlerts GetPrintAlerts() { return Module1.GetPrintAlerts(Get<ulong>("PrintAlerts")); }
+        public PrintAlerts GetPrintAlerts() { return NativeModule.GetPrintAlerts(Get<ulong>("PrintAlerts")); }
         public bool IsPrintAlertsDefined() { return IsDefined("PrintAlerts"); }
 
         /// <summary>

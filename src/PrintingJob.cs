@@ -30,17 +30,17 @@ namespace IXVEVO.Interop
 
         public virtual unsafe JobResult GetResultStatus()
         {
-            return Module1.GetJobResult(this.m_jobUM->GetResult());
+            return NativeModule.GetJobResult(this.m_jobUM->GetResult());
         }
 
         public virtual unsafe JobStatus GetStatus()
         {
-            return Module1.GetJobStatus(this.m_jobUM->GetState());
+            return NativeModule.GetJobStatus(this.m_jobUM->GetState());
         }
 
         public virtual unsafe HoldReason GetHoldReason()
         {
-            return Module1.GetHoldReasonStatus(this.m_jobUM->GetHoldReason());
+            return NativeModule.GetHoldReasonStatus(this.m_jobUM->GetHoldReason());
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace IXVEVO.Interop
         internal void SurfaceStatusChangedMarshall(uint surfaceIndex,
             JobTicket.SurfaceStatus status)
         {
-            m_surfaceStatusChangedCallback((int)surfaceIndex, Module1.GetSurfaceStatus(status));
+            m_surfaceStatusChangedCallback((int)surfaceIndex, NativeModule.GetSurfaceStatus(status));
         }
 
         private unsafe void FreeMarshallHandles()

@@ -24,8 +24,8 @@ namespace IXVEVO.Interop
         internal void OperationResultMarshall(JobManager.JobOperation operation,
             JobManager.JobOperationResult result)
         {
-            m_operationResultCallback(Module1.GetJobManagerOperation(operation),
-                Module1.GetJobManagerOperationResult(result));
+            m_operationResultCallback(NativeModule.GetJobManagerOperation(operation),
+                NativeModule.GetJobManagerOperationResult(result));
         }
 
         private unsafe void FreeMarshallHandles()

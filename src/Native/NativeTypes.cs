@@ -1,5 +1,5 @@
 // Opaque native types that only pass through the library: the container internals in Native.*,
-// and the C runtime, Win32, Qt and stream types Module1's bodies name. Each is declared as the
+// and the C runtime, Win32, Qt and stream types NativeModule's bodies name. Each is declared as the
 // existing ones in DjRipInterop.cs are: a declared Size and one private storage field.
 
 namespace Native

@@ -22,7 +22,7 @@ namespace IXVEVO.Interop.WinspoolerAgent
         {
             callback_ = callback;
             callbackAdapter_ = (AgentCallbackAdapter*)Marshal.AllocHGlobal(sizeof(AgentCallbackAdapter));
-            Module1.StorePrinterHandle(&callbackAdapter_->Root, this);
+            NativeModule.StorePrinterHandle(&callbackAdapter_->Root, this);
             callbackAdapter_->StatusChanged = Marshal.GetFunctionPointerForDelegate(statusChangedMarshall_);
             callbackAdapter_->NameChanged = Marshal.GetFunctionPointerForDelegate(nameChangedMarshall_);
 
@@ -57,7 +57,7 @@ namespace IXVEVO.Interop.WinspoolerAgent
             if (callbackAdapter_ == null)
                 return;
             Agent.PrinterCapabilities.Close(name_, (Agent.IPrinterAgentCallback*)callbackAdapter_);
-            Module1.FreePrinterHandle(&callbackAdapter_->Root);
+            NativeModule.FreePrinterHandle(&callbackAdapter_->Root);
             Marshal.FreeHGlobal((IntPtr)callbackAdapter_);
             callbackAdapter_ = null;
         }
@@ -72,12 +72,12 @@ namespace IXVEVO.Interop.WinspoolerAgent
 
         private static unsafe void OnAgentStatusChanged(AgentCallbackAdapter* adapter, int status)
         {
-            Module1.LoadPrinterFromHandle(&adapter->Root).OnPrinterStatusChanged((PrintQueueStatus)status);
+            NativeModule.LoadPrinterFromHandle(&adapter->Root).OnPrinterStatusChanged((PrintQueueStatus)status);
         }
 
         private static unsafe void OnAgentNameChanged(AgentCallbackAdapter* adapter, char* name)
         {
-            Module1.LoadPrinterFromHandle(&adapter->Root).OnPrinterNameChanged(new string(name));
+            NativeModule.LoadPrinterFromHandle(&adapter->Root).OnPrinterNameChanged(new string(name));
         }
     #endregion // Agent callback adapter
     }
