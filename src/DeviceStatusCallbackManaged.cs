@@ -20,9 +20,9 @@ namespace IXVEVO.Interop
         /// <summary>
         /// Copies the given status structure by value.
         /// </summary>
-        public unsafe DeviceStatusCallbackManaged(DeviceStatusCallbackII* status)
+        public unsafe DeviceStatusCallbackManaged(DeviceStatusCallbackII* callbackUM)
         {
-            *nativeCallbackUM = *status;
+            *nativeCallbackUM = *callbackUM;
         }
 
         ~DeviceStatusCallbackManaged()

@@ -230,17 +230,17 @@ namespace IXVEVO.Interop
             // The field is set to null at the end, so a repeat call finds null here and does
             // nothing.
             if (cachedGroups != null) {
-                foreach (InkGroupSlotSystem current in cachedGroups) {
-                    if (current != null) {
-                        if (current.SlotCollection != null) {
+                foreach (InkGroupSlotSystem group in cachedGroups) {
+                    if (group != null) {
+                        if (group.SlotCollection != null) {
                             // Slots are disposed before their collection is cleared, because after
                             // Clear they can no longer be reached from here. Null entries and
                             // entries that do not implement IDisposable are skipped.
-                            using (IEnumerator<InkSlotSystem> enumerator2 = current.SlotCollection.GetEnumerator()) {
-                                while (enumerator2.MoveNext()) {
-                                    InkSlotSystem current2 = enumerator2.Current;
-                                    if (current2 != null) {
-                                        IDisposable disposable = current2 as
+                            using (IEnumerator<InkSlotSystem> slotEnumerator = group.SlotCollection.GetEnumerator()) {
+                                while (slotEnumerator.MoveNext()) {
+                                    InkSlotSystem slot = slotEnumerator.Current;
+                                    if (slot != null) {
+                                        IDisposable disposable = slot as
                                             IDisposable;
                                         if (disposable != null) {
                                             disposable.Dispose();
@@ -248,30 +248,30 @@ namespace IXVEVO.Interop
                                     }
                                 }
                             }
-                            current.m_slotCollection.Clear();
-                            IDisposable disposable2 = current.m_slotCollection as
+                            group.m_slotCollection.Clear();
+                            IDisposable disposableSlots = group.m_slotCollection as
                                 IDisposable;
-                            if (disposable2 != null) {
-                                disposable2.Dispose();
+                            if (disposableSlots != null) {
+                                disposableSlots.Dispose();
                             }
                             // After this the group holds no slot collection, so later readers see
                             // null rather than a cleared and disposed collection.
-                            current.m_slotCollection = null;
+                            group.m_slotCollection = null;
                         }
                         // The group is disposed only after its slots are gone.
-                        IDisposable disposable3 = current as IDisposable;
-                        if (disposable3 != null) {
-                            disposable3.Dispose();
+                        IDisposable disposableGroup = group as IDisposable;
+                        if (disposableGroup != null) {
+                            disposableGroup.Dispose();
                         }
                     }
                 }
                 // Clear runs only after the foreach has finished. Changing the collection inside
                 // the loop would invalidate its enumerator and throw InvalidOperationException.
                 this.m_cachedGroupInkSlots.Clear();
-                IDisposable disposable4 = this.m_cachedGroupInkSlots as
+                IDisposable disposableGroups = this.m_cachedGroupInkSlots as
                     IDisposable;
-                if (disposable4 != null) {
-                    disposable4.Dispose();
+                if (disposableGroups != null) {
+                    disposableGroups.Dispose();
                 }
                 this.m_cachedGroupInkSlots = null;
             }

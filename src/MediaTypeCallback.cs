@@ -12,7 +12,7 @@ namespace IXVEVO.Interop
     {
         internal unsafe MediaTypesCallbackII* m_mediaTypeCallbackUM;
         internal OnMediaTypeStatusChangeCallback onMediaTypeStatusChangeCallback;
-        internal GCHandle onInputDeviceMarshallGCHandle;
+        internal GCHandle onMediaTypeStatusChangeMarshallGCHandle;
 
         /// <summary>
         /// Tells the callback each change of the printer's media lists, once a MediaTypesMN has it.
@@ -21,7 +21,7 @@ namespace IXVEVO.Interop
         {
             onMediaTypeStatusChangeCallback = callback;
             MediaTypesMarshallCallback marshall = MediaTypesMarshall;
-            onInputDeviceMarshallGCHandle = GCHandle.Alloc(marshall);
+            onMediaTypeStatusChangeMarshallGCHandle = GCHandle.Alloc(marshall);
             m_mediaTypeCallbackUM = (MediaTypesCallbackII*)Marshal.AllocHGlobal(sizeof(MediaTypesCallbackII));
             *(long*)m_mediaTypeCallbackUM = 0;
             *(IntPtr*)((byte*)m_mediaTypeCallbackUM + 8) = Marshal.GetFunctionPointerForDelegate(marshall);
@@ -44,7 +44,7 @@ namespace IXVEVO.Interop
 
         private void DisposeManaged()
         {
-            onInputDeviceMarshallGCHandle.Free();
+            onMediaTypeStatusChangeMarshallGCHandle.Free();
         }
 
         /// <summary>
@@ -54,8 +54,8 @@ namespace IXVEVO.Interop
         {
             if (disposing)
             {
-                if (onInputDeviceMarshallGCHandle.IsAllocated)
-                    onInputDeviceMarshallGCHandle.Free();
+                if (onMediaTypeStatusChangeMarshallGCHandle.IsAllocated)
+                    onMediaTypeStatusChangeMarshallGCHandle.Free();
                 FreeHolder();
             }
         }

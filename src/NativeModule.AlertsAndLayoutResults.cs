@@ -339,8 +339,7 @@ internal partial class NativeModule
 
     internal static unsafe Native._Scalar_ptr_iterator_tag DefaultIteratorTag(JobManager.JobStates* first, JobManager.JobStates* last)
     {
-        var result = new Native._Scalar_ptr_iterator_tag();
-        return result;
+        return new Native._Scalar_ptr_iterator_tag();
     }
 
     internal static unsafe void DestroyStateRangeTagged(JobManager.JobStates*  _First, JobManager.JobStates*  _Last, Native.StatesAllocatorAlt* _Al, Native._Scalar_ptr_iterator_tag tag)
@@ -501,7 +500,7 @@ internal partial class NativeModule
     /// </summary>
     internal static unsafe void CopyNodeSlot(Native.RollNodeAllocator* allocator, Native.RollNode** _Ptr, Native.RollNode** source)
     {
-        Native.RollNode** _ptr = _Ptr;
+        Native.RollNode** savedSlot = _Ptr;
         var completed = false;
         // completed is set on every normal exit, including the null-slot return. The delete in the
         // finally block therefore runs only if the copy throws.
@@ -522,7 +521,7 @@ internal partial class NativeModule
             {
                 // Runs only on an exceptional exit. It passes the saved slot address together with
                 // the same slot address.
-                delete((void*)_ptr, (void*)_Ptr);
+                delete((void*)savedSlot, (void*)_Ptr);
             }
         }
     }
@@ -579,7 +578,7 @@ internal partial class NativeModule
     /// </summary>
     internal static unsafe void CopyNodeSlotFor(Native.RollNodeAllocatorAlt* _Al, Native.RollNode** _Ptr, Native.RollNode** source)
     {
-        Native.RollNode** _ptr = _Ptr;
+        Native.RollNode** savedSlot = _Ptr;
         var completed = false;
         try
         {
@@ -596,7 +595,7 @@ internal partial class NativeModule
         {
             if (!completed)
             {
-                delete((void*)_ptr, (void*)_Ptr);
+                delete((void*)savedSlot, (void*)_Ptr);
             }
         }
     }
@@ -607,7 +606,7 @@ internal partial class NativeModule
     /// </summary>
     internal static unsafe void CopyRollSlot(Native.RollNodeAllocator* allocator, LayoutManager_2_0.IRollSelector.Roll* _Ptr, LayoutManager_2_0.IRollSelector.Roll* source)
     {
-        LayoutManager_2_0.IRollSelector.Roll* __ptr = _Ptr;
+        LayoutManager_2_0.IRollSelector.Roll* savedRoll = _Ptr;
         var completed = false;
         try
         {
@@ -624,7 +623,7 @@ internal partial class NativeModule
         {
             if (!completed)
             {
-                delete((void*)__ptr, (void*)_Ptr);
+                delete((void*)savedRoll, (void*)_Ptr);
             }
         }
     }
@@ -643,7 +642,7 @@ internal partial class NativeModule
     /// </summary>
     internal static unsafe void CopyNodeSlotAlternate(Native.RollNodeAllocatorAlt* allocator, Native.RollNode** _Ptr, Native.RollNode** source)
     {
-        Native.RollNode** _ptr = _Ptr;
+        Native.RollNode** savedSlot = _Ptr;
         var completed = false;
         try
         {
@@ -660,7 +659,7 @@ internal partial class NativeModule
         {
             if (!completed)
             {
-                delete((void*)_ptr, (void*)_Ptr);
+                delete((void*)savedSlot, (void*)_Ptr);
             }
         }
     }
@@ -687,7 +686,7 @@ internal partial class NativeModule
     /// </summary>
     internal static unsafe void CopyRollSlotFor(Native.RollNodeAllocatorAlt* _Al, LayoutManager_2_0.IRollSelector.Roll* _Ptr, LayoutManager_2_0.IRollSelector.Roll* source)
     {
-        LayoutManager_2_0.IRollSelector.Roll* __ptr = _Ptr;
+        LayoutManager_2_0.IRollSelector.Roll* savedRoll = _Ptr;
         var completed = false;
         try
         {
@@ -704,7 +703,7 @@ internal partial class NativeModule
         {
             if (!completed)
             {
-                delete((void*)__ptr, (void*)_Ptr);
+                delete((void*)savedRoll, (void*)_Ptr);
             }
         }
     }
@@ -714,7 +713,7 @@ internal partial class NativeModule
     /// </summary>
     internal static unsafe void CopyRollSlotAlternate(Native.RollNodeAllocatorAlt* allocator, LayoutManager_2_0.IRollSelector.Roll* _Ptr, LayoutManager_2_0.IRollSelector.Roll* source)
     {
-        LayoutManager_2_0.IRollSelector.Roll* __ptr = _Ptr;
+        LayoutManager_2_0.IRollSelector.Roll* savedRoll = _Ptr;
         var completed = false;
         try
         {
@@ -731,7 +730,7 @@ internal partial class NativeModule
         {
             if (!completed)
             {
-                delete((void*)__ptr, (void*)_Ptr);
+                delete((void*)savedRoll, (void*)_Ptr);
             }
         }
     }
@@ -769,7 +768,7 @@ internal partial class NativeModule
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameHandle(Native.AmtCursor* left, Native.AmtCursor* _Right)
+    internal static unsafe bool IsDifferentHandle(Native.AmtCursor* left, Native.AmtCursor* _Right)
     {
         return ((byte)(*((long*)left) == *((long*)_Right) ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
@@ -792,7 +791,7 @@ internal partial class NativeModule
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameSlot(Native.AmoCursor* left, Native.AmoCursor* _Right)
+    internal static unsafe bool IsDifferentSlot(Native.AmoCursor* left, Native.AmoCursor* _Right)
     {
         return ((byte)(*((long*)left) == *((long*)_Right) ? 1 : 0) == 0 ? 1 : 0) != 0;
     }

@@ -1088,7 +1088,7 @@ internal unsafe partial class NativeModule {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool AreIteratorsEqual(
+    internal static bool AreIteratorsDifferent(
         Native.AhwHandle* _This,
         Native.AhwHandle* _Right)
     {
@@ -1103,11 +1103,11 @@ internal unsafe partial class NativeModule {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool AreIteratorPairsEqual(
+    internal static bool AreIteratorPairsDifferent(
         Native.IteratorPair* _This,
         Native.IteratorPair* _Right)
     {
-        // Like AreIteratorsEqual, the result is true when the stored addresses differ.
+        // Like AreIteratorsDifferent, the result is true when the stored addresses differ.
         return (*((long*)_This)) != (*((long*)_Right));
     }
 

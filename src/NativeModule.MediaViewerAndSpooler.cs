@@ -335,7 +335,7 @@ internal partial class NativeModule
         return 9223372036854775807uL;
     }
 
-    internal static unsafe Native.TreeNode2** GetNodeBucketsOffset(Native.NodeBucketVector* self)
+    internal static unsafe Native.TreeNode2** GetNodeBucketsCapacityEnd(Native.NodeBucketVector* self)
     {
         return (Native.TreeNode2**)*(long*)((byte*)self + 16L);
     }
@@ -990,7 +990,7 @@ internal partial class NativeModule
         return *(long*)self != *(long*)_Right;
     }
 
-    internal static unsafe Native.TreeMapNode** GetTreeNodeBuckets2(Native.TreeMap* self)
+    internal static unsafe Native.TreeMapNode** TreeNodeBucketsCapacityEnd(Native.TreeMap* self)
     {
         return (Native.TreeMapNode**)*(long*)((byte*)self + 16L);
     }
@@ -1400,8 +1400,7 @@ internal partial class NativeModule
         // The slot must hold a value written by StorePrinterHandle; converting any other value to
         // a GCHandle and freeing it is undefined.
         IntPtr value = new IntPtr(*(long*)self);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
+        ((GCHandle)value).Free();
         *(long*)self = 0L;
     }
 
@@ -1413,8 +1412,7 @@ internal partial class NativeModule
     internal static unsafe Printer LoadPrinterFromHandle(PrinterRoot* self)
     {
         IntPtr value = new IntPtr(*(long*)self);
-        GCHandle gCHandle = (GCHandle)value;
-        return (Printer)gCHandle.Target;
+        return (Printer)((GCHandle)value).Target;
     }
 
     internal static unsafe Native.BufferBlock* IdentityBuffer(Native.BufferBlock* self)

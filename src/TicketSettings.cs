@@ -153,11 +153,11 @@ namespace IXVEVO.Interop
         /// Native-to-managed direction of the print quality mapping. FAST, NORMAL and BEST map
         /// across; any other native value asserts and returns Normal.
         /// </summary>
-        static internal PrintQuality MappingPrintQuality(JobTicket.ITicketSettings.PrintQuality.type printQualityMN)
+        static internal PrintQuality MappingPrintQuality(JobTicket.ITicketSettings.PrintQuality.type printQualityUM)
         {
             PrintQuality printQuality = PrintQuality.Normal;
 
-            switch (printQualityMN)
+            switch (printQualityUM)
             {
                 default:
                     {
