@@ -116,8 +116,7 @@ internal unsafe partial class NativeModule
             case IDeviceStatusTypes.StatusSeverity.enum_name.TEMPORARY:
                 return (PrinterDeviceSeverity.Error);
             default:
-                var _Severity = PrinterDeviceSeverity.Unknown;
-                return (_Severity);
+                return (PrinterDeviceSeverity.Unknown);
         }
     }
 

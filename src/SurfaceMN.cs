@@ -97,8 +97,7 @@ namespace IXVEVO.Interop
             {
                 // The corner is built from the box's X and Y on each read, so changing the
                 // returned Point does not move the surface.
-                System.Windows.Point tlCorner = new System.Windows.Point(m_box.X, m_box.Y);
-                return tlCorner;
+                return new System.Windows.Point(m_box.X, m_box.Y);
             }
 
             set

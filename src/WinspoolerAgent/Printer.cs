@@ -146,8 +146,7 @@ namespace IXVEVO.Interop.WinspoolerAgent
             {
                 // Stored extents are scaled by 100 on every read, so callers see hundredths of the
                 // stored unit. For example, a stored 8.5 x 11 is returned as 850 x 1100.
-                Size minExtent = new Size(minExtent_.Width * 100.0, minExtent_.Height * 100.0);
-                return minExtent;
+                return new Size(minExtent_.Width * 100.0, minExtent_.Height * 100.0);
             }
         }
 
@@ -160,8 +159,7 @@ namespace IXVEVO.Interop.WinspoolerAgent
             {
                 // Uses the same ×100 scaling as MinExtents, so the two extents stay in one unit
                 // and can be compared directly.
-                Size maxExtent = new Size(maxExtent_.Width * 100.0, maxExtent_.Height * 100.0);
-                return maxExtent;
+                return new Size(maxExtent_.Width * 100.0, maxExtent_.Height * 100.0);
             }
         }
 

@@ -199,7 +199,7 @@ public unsafe struct IAnalyzer
             else
             {
                 int count = pages == 0 || pages > all.Count ? all.Count : (int)pages;
-                for (int i = 0; i < count && error == 0; i++)
+                for (int i = 0; i < count && error == IThumbnailCallback.ThumbnailError.THUMBNAIL_NO_ERROR; i++)
                 {
                     var page = (IPageData*)all[i];
                     uint progress = (uint)(100 * i / count);
@@ -219,7 +219,7 @@ public unsafe struct IAnalyzer
                     else Thumb(callback, 3, run, page);
                 }
             }
-            if (error != 0)
+            if (error != IThumbnailCallback.ThumbnailError.THUMBNAIL_NO_ERROR)
                 ((delegate* unmanaged[Cdecl]<IThumbnailCreationTicket*, IPageData*, IThumbnailCallback.ThumbnailError, void>)NativeObject.Slot(callback, 2))(run, failed, error);
             else
                 ((delegate* unmanaged[Cdecl]<IThumbnailCreationTicket*, void>)NativeObject.Slot(callback, 4))(run);
