@@ -6,8 +6,7 @@ internal partial class NativeModule
 	{
 		// Only the first 8 bytes, which hold the node address, are copied from the source pair
 		// into the target iterator.
-		var value = *((long*) source);
-		*((long*) target) = value;
+		*((long*) target) = *((long*) source);
 
 		return target;
 	}
@@ -42,8 +41,7 @@ internal partial class NativeModule
 		// the copy threw, so a completed or skipped copy never frees the target.
 		try {
 			if (_Ptr != null) {
-				var value = *((long*) source);
-				*((long*) _Ptr) = value;
+				*((long*) _Ptr) = *((long*) source);
 			}
 
 			constructed = true;
@@ -69,8 +67,7 @@ internal partial class NativeModule
 
 		try {
 			if (_Ptr != null) {
-				var value = *((long*) source);
-				*((long*) _Ptr) = value;
+				*((long*) _Ptr) = *((long*) source);
 			}
 
 			constructed = true;
@@ -86,16 +83,12 @@ internal partial class NativeModule
 	/// </summary>
 	internal static unsafe Native.AicPointer* ReadNodePointer (Native.AijHandle* handle)
 	{
-		var value = *((long*) handle);
-
-		return (Native.AicPointer*) value;
+		return (Native.AicPointer*) *((long*) handle);
 	}
 
 	internal static unsafe Native.ListNodeAlt* ReadNodeHandle (Native.IteratorAik* iterator)
 	{
-		var value = *((long*) iterator);
-
-		return (Native.ListNodeAlt*) value;
+		return (Native.ListNodeAlt*) *((long*) iterator);
 	}
 
 	/// <summary>
@@ -108,8 +101,7 @@ internal partial class NativeModule
 
 		try {
 			if (_Ptr != null) {
-				var value = *((long*) source);
-				*((long*) _Ptr) = value;
+				*((long*) _Ptr) = *((long*) source);
 			}
 
 			constructed = true;
@@ -130,8 +122,7 @@ internal partial class NativeModule
 
 		try {
 			if (_Ptr != null) {
-				var value = *((long*) source);
-				*((long*) _Ptr) = value;
+				*((long*) _Ptr) = *((long*) source);
 			}
 
 			constructed = true;
@@ -229,8 +220,7 @@ internal partial class NativeModule
 
 		try {
 			if (_Ptr != null) {
-				var value = *((long*) source);
-				*((long*) _Ptr) = value;
+				*((long*) _Ptr) = *((long*) source);
 			}
 
 			constructed = true;
@@ -269,8 +259,7 @@ internal partial class NativeModule
 
 		try {
 			if (_Ptr != null) {
-				var value = *((long*) source);
-				*((long*) _Ptr) = value;
+				*((long*) _Ptr) = *((long*) source);
 			}
 
 			constructed = true;
@@ -309,8 +298,7 @@ internal partial class NativeModule
 
 		try {
 			if (_Ptr != null) {
-				var value = *((long*) source);
-				*((long*) _Ptr) = value;
+				*((long*) _Ptr) = *((long*) source);
 			}
 
 			constructed = true;
@@ -343,25 +331,21 @@ internal partial class NativeModule
 	/// </summary>
 	internal static unsafe Native.SlotGroupIterator* AssignSlotGroupIterator (Native.SlotGroupVector* vector, Native.SlotGroupIterator* iterator)
 	{
-		var value = *((long*) vector);
-		*((long*) iterator) = value;
+		*((long*) iterator) = *((long*) vector);
 
 		return iterator;
 	}
 
 	internal static unsafe IInkSystemStatus.ISlotGroup** ReadSlotGroupIteratorTarget (Native.SlotGroupIterator* iterator)
 	{
-		var value = *((long*) iterator);
-
-		return (IInkSystemStatus.ISlotGroup**) value;
+		return (IInkSystemStatus.ISlotGroup**) *((long*) iterator);
 	}
 
 	internal static unsafe Native.SlotGroupIterator* AdvanceSlotGroupIterator (Native.SlotGroupIterator* iterator)
 	{
 		// Each element is a single pointer stored in 8 bytes, so advancing adds 8 to the stored
 		// address. This, like every long read and write in this file, assumes 64-bit pointers.
-		var current = *((long*) iterator);
-		*((long*) iterator) = current + 8;
+		*((long*) iterator) += 8;
 
 		return iterator;
 	}
@@ -385,23 +369,19 @@ internal partial class NativeModule
 
 	internal static unsafe Native.SlotIterator* AssignSlotIterator (Native.SlotVector* vector, Native.SlotIterator* iterator)
 	{
-		var value = *((long*) vector);
-		*((long*) iterator) = value;
+		*((long*) iterator) = *((long*) vector);
 
 		return iterator;
 	}
 
 	internal static unsafe IInkSystemStatus.ISlot** ReadSlotIteratorTarget (Native.SlotIterator* iterator)
 	{
-		var value = *((long*) iterator);
-
-		return (IInkSystemStatus.ISlot**) value;
+		return (IInkSystemStatus.ISlot**) *((long*) iterator);
 	}
 
 	internal static unsafe Native.SlotIterator* AdvanceSlotIterator (Native.SlotIterator* iterator)
 	{
-		var current = *((long*) iterator);
-		*((long*) iterator) = current + 8;
+		*((long*) iterator) += 8;
 
 		return iterator;
 	}
@@ -436,15 +416,12 @@ internal partial class NativeModule
 
 	internal static unsafe IInkSystemStatus.ISlotGroup** ReadSlotGroupCursor (Native.SlotGroupCursor* cursor)
 	{
-		var value = *((long*) cursor);
-
-		return (IInkSystemStatus.ISlotGroup**) value;
+		return (IInkSystemStatus.ISlotGroup**) *((long*) cursor);
 	}
 
 	internal static unsafe Native.SlotGroupCursor* AdvanceSlotGroupCursor (Native.SlotGroupCursor* cursor)
 	{
-		var current = *((long*) cursor);
-		*((long*) cursor) = current + 8;
+		*((long*) cursor) += 8;
 
 		return cursor;
 	}
@@ -482,15 +459,12 @@ internal partial class NativeModule
 
 	internal static unsafe IInkSystemStatus.ISlot** ReadSlotCursor (Native.SlotCursor* cursor)
 	{
-		var value = *((long*) cursor);
-
-		return (IInkSystemStatus.ISlot**) value;
+		return (IInkSystemStatus.ISlot**) *((long*) cursor);
 	}
 
 	internal static unsafe Native.SlotCursor* AdvanceSlotCursor (Native.SlotCursor* cursor)
 	{
-		var current = *((long*) cursor);
-		*((long*) cursor) = current + 8;
+		*((long*) cursor) += 8;
 
 		return cursor;
 	}

@@ -1388,7 +1388,7 @@ internal partial class NativeModule
     /// </summary>
     internal static unsafe PrinterRoot* StorePrinterHandle(PrinterRoot* self, Printer printer)
     {
-        IntPtr value = (IntPtr)GCHandle.Alloc((object)printer);
+        IntPtr value = (IntPtr)GCHandle.Alloc(printer);
         *(long*)self = (long)value.ToPointer();
         return self;
     }

@@ -371,13 +371,13 @@ internal unsafe partial class NativeModule
     { }
 
     /// <summary>
-    /// Copies the first 4 bytes of Copy into target as one int, so a PixelFormat value must fit in
+    /// Copies the first 4 bytes of source into target as one int, so a PixelFormat value must fit in
     /// those 4 bytes.
     /// </summary>
     [SpecialName]
-    internal static PixelFormat* CopyPixelFormat(PixelFormat* target, PixelFormat* Copy)
+    internal static PixelFormat* CopyPixelFormat(PixelFormat* target, PixelFormat* source)
     {
-        *(int*)target = *(int*)Copy;
+        *(int*)target = *(int*)source;
         return (target);
     }
     /// <summary>
